@@ -1,0 +1,8 @@
+namespace Solveno.Quarino.Bullhorn.Windows.Common
+{
+    public enum SelectionType
+    {
+        OutlookMailItem = 1,
+        OutlookContactItem = 2
+    }
+}

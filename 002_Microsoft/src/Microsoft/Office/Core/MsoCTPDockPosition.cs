@@ -1,0 +1,17 @@
+using System.Runtime.InteropServices;
+
+namespace Microsoft.Office.Core
+{
+	/// <summary>
+	/// Member order gives Top the value 1; the values must match the host enum.
+	/// </summary>
+	[TypeIdentifier("2df8d04c-5bfa-101b-bde5-00aa0044de52", "Microsoft.Office.Core.MsoCTPDockPosition")]
+	public enum MsoCTPDockPosition
+	{
+		msoCTPDockPositionLeft,
+		msoCTPDockPositionTop,
+		msoCTPDockPositionRight,
+		msoCTPDockPositionBottom,
+		msoCTPDockPositionFloating
+	}
+}

@@ -1,0 +1,27 @@
+namespace IxroRel
+{
+    partial class welmedexBarTop
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Name = "welmedexBarTop";
+            this.Size = new System.Drawing.Size(874, 38);
+            this.Load += new System.EventHandler(this.welmedexBarTop_Load);
+            this.ResumeLayout(false);
+        }
+    }
+}

@@ -1,0 +1,115 @@
+using Solveno.Quarino.WindowsGateKeeper;
+using Microsoft.Office.Interop.Outlook;
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace IxroRel
+{
+    public partial class welmedexBarTop : UserControl
+    {
+        public event EventHandler UserLoggedIn;
+        public event EventHandler GetBase64OfFile;
+        public event EventHandler GetNoteText;
+
+        UserControl mainControl;
+
+        public welmedexBarTop()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Load creates the inner bar, so every forwarding member below needs Load to have run
+        /// first. Before it, mainControl and tester are null and calls throw
+        /// NullReferenceException.
+        /// </summary>
+        private void welmedexBarTop_Load(object sender, EventArgs e)
+        {
+            tester = Solveno.Quarino.WindowsGateKeeper.Factory.GetTopBar(Settings.DefaultDatabase);
+            tester.UserLoggedIn += tester_UserLoggedIn;
+            tester.GetBase64OfFile += tester_GetBase64OfFile;
+            tester.GetNoteText += tester_GetNoteText;
+            tester.OutlookApplication = this.OutlookApplication;
+
+            mainControl = tester.GetControl();
+            mainControl.Dock = DockStyle.Fill;
+            Controls.Add(mainControl);
+        }
+
+        /// <summary>
+        /// Re-raises with the original sender and args, so subscribers see the inner bar as the
+        /// source. With no subscribers the event is dropped.
+        /// </summary>
+        void tester_GetNoteText(object sender, EventArgs e)
+        {
+            GetNoteText?.Invoke(sender, e);
+        }
+
+        void tester_GetBase64OfFile(object sender, EventArgs e)
+        {
+            GetBase64OfFile?.Invoke(sender, e);
+        }
+
+        void tester_UserLoggedIn(object sender, EventArgs e)
+        {
+            UserLoggedIn?.Invoke(sender, e);
+        }
+
+        /// <summary>
+        /// Forwards through ITopBar. If the hosted control does not implement it, the cast yields
+        /// null and the call throws.
+        /// </summary>
+        public void DisplayMessage(string message, string emailAddress, string name, List<string> attachments, bool parsing, string toAddress, string textBody)
+        {
+            (mainControl as ITopBar).DisplayMessage(message, emailAddress, name, attachments, parsing, toAddress, textBody);
+        }
+
+        public void ProccessContactSelection(ISelectionContact selectedContact)
+        {
+            (mainControl as ITopBar).ProccessContactSelection(selectedContact);
+        }
+
+        /// <summary>
+        /// Returns this wrapper rather than the inner control, so hosts receive the relayed events.
+        /// </summary>
+        public System.Windows.Forms.UserControl GetControl()
+        {
+            return this;
+        }
+
+        public bool AreWeLoggedIn()
+        {
+            return (mainControl as ITopBar).AreWeLoggedIn();
+        }
+
+        public void RecieveFileLocation(string filelocation, bool base64Attached)
+        {
+           (mainControl as ITopBar).RecieveFileLocation(filelocation, base64Attached);
+        }
+
+        public string OutlookVersion
+        {
+            get
+            {
+                return (mainControl as ITopBar).OutlookVersion;
+            }
+            set
+            {
+                (mainControl as ITopBar).OutlookVersion = value;
+            }
+        }
+
+        /// <summary>
+        /// Both accessors go straight to tester, so neither works before Load.
+        /// </summary>
+        public Microsoft.Office.Interop.Outlook.Application OutlookApplication
+        {
+            get { return tester.OutlookApplication; }
+            set
+            {
+                tester.OutlookApplication = value;
+            }
+        }
+    }
+}
