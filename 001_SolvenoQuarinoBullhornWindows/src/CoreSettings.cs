@@ -27,14 +27,16 @@ namespace Solveno.Quarino.Bullhorn.Windows
         /// here.
         /// </summary>
         public static string CrmConnector = "";
-        public static string AuthConnector = "https://connector.example/Connector.svc/GetWebUserV2";
-        public static string AuthConnectorValid = "https://connector.example/Connector.svc/ValidateLicenceWithLog";
-        public static string ReclaimConnector = "https://connector.example/Connector.svc/ResetPassword";
-        public static string LayoutConnector = "https://connector.example/Connector.svc/GetLayoutManagerOutlook";
-        public static string LayoutConnectorVersion = "https://connector.example/Connector.svc/CheckLayoutManager";
-        public static string RulesConnector = "https://connector.example/Connector.svc/GetRuleListOutlook";
-        public static string RulesConnectorSearchTermAdd = "https://connector.example/Connector.svc/AddParseTerm";
-        public static string RulesConnectorParseRuleAdd = "https://connector.example/Connector.svc/AddParseRule";
+        // appSettings "welmedexConnectorUrl" (e.g. http://127.0.0.1:8765/Connector.svc) replaces the base; keep it above its users.
+        private static readonly string ConnectorBase = System.Configuration.ConfigurationManager.AppSettings["welmedexConnectorUrl"] is string url && url.Trim().Length > 0 ? url.Trim().TrimEnd('/') : "https://connector.example/Connector.svc";
+        public static string AuthConnector = ConnectorBase + "/GetWebUserV2";
+        public static string AuthConnectorValid = ConnectorBase + "/ValidateLicenceWithLog";
+        public static string ReclaimConnector = ConnectorBase + "/ResetPassword";
+        public static string LayoutConnector = ConnectorBase + "/GetLayoutManagerOutlook";
+        public static string LayoutConnectorVersion = ConnectorBase + "/CheckLayoutManager";
+        public static string RulesConnector = ConnectorBase + "/GetRuleListOutlook";
+        public static string RulesConnectorSearchTermAdd = ConnectorBase + "/AddParseTerm";
+        public static string RulesConnectorParseRuleAdd = ConnectorBase + "/AddParseRule";
         /// <summary>
         /// The Guid properties start as Guid.Empty, and the int properties start at 0, until login
         /// or a search sets them.

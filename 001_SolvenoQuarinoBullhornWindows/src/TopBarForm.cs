@@ -66,6 +66,28 @@ namespace Solveno.Quarino.Bullhorn.Windows
             }
         }
 
+        public string WordVersion { get; set; }
+
+        public string MainWindow { get; set; }
+
+        public Microsoft.Office.Interop.Word.Application WordApplication { get; }
+
+        /// <summary>
+        /// Closes the drop-down this bar opened, then disposes the bar.
+        /// </summary>
+        public void Destroy()
+        {
+            foreach (Form frm in Application.OpenForms)
+            {
+                if (frm is BarDropDownFrm)
+                {
+                    frm.Close();
+                    break;
+                }
+            }
+            this.Dispose(true);
+        }
+
         public UserControl GetControl()
         {
             return this;

@@ -156,7 +156,7 @@ namespace Solveno.Quarino.Bullhorn.Windows.Connectors
                 return null;
             }
         }
-        public static JObject GenerateEntityField(string name, string value, string typeofField, bool isKey, string controlName)
+        public static JObject GenerateEntityField(string name, string value, string typeofField = "", bool isKey = false, string controlName = "")
         {
             JObject res = new();
             // The __type hint names the server's EntityField contract, so the key must stay first

@@ -36,7 +36,7 @@ namespace Solveno.Quarino.Bullhorn.Windows.Controls
             this.innerButton4 = new Solveno.Quarino.StdWindowControls.InnerButton();
             this.innerButton5 = new Solveno.Quarino.StdWindowControls.InnerButton();
             this.innerButton6 = new Solveno.Quarino.StdWindowControls.InnerButton();
-            this.baseWidget1 = new Solveno.Quarino.Bullhorn.Windows.BaseWidget();
+            this.baseWidget1 = new Solveno.Quarino.Bullhorn.Windows.Controls.BaseWidget();
             this.candidateHeadingTable = new Solveno.Quarino.StdWindowControls.TableLayoutBuffer();
             this.lbHeader = new Solveno.Quarino.StdWindowControls.HeaderLabel();
             this.headingIcon = new System.Windows.Forms.PictureBox();

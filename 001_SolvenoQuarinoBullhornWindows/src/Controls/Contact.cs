@@ -1,14 +1,10 @@
 using Solveno.Quarino.Bullhorn.Windows.Connectors;
 using Solveno.Quarino.Bullhorn.Windows.Controls;
-using Solveno.Quarino.Bullhorn.Windows.Managers;
 using System;
 using System.Linq;
 using System.Windows.Forms;
 using Newtonsoft.Json;
 using Solveno.Quarino.Bullhorn.Windows.Properties;
-using Solveno.Quarino.Bullhorn.Windows.Entities.Responses;
-using Solveno.Quarino.Bullhorn.Windows.CustomForms;
-using Solveno.Quarino.Bullhorn.Windows.Helpers;
 using System.Security.Policy;
 using Microsoft.Web.WebView2.WinForms;
 using Solveno.Quarino.StdWindowControls;

@@ -1,5 +1,4 @@
 using Solveno.Quarino.Bullhorn.Windows.Connectors;
-using Solveno.Quarino.Bullhorn.Windows.Objects;
 using System;
 using System.Diagnostics;
 using System.Linq;

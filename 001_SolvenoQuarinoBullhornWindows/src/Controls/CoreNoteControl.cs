@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using Solveno.Quarino.Bullhorn.Windows.Connectors;
-using Solveno.Quarino.Bullhorn.Windows.Services;
 using Solveno.Quarino.Bullhorn.Windows.Common;
 using Newtonsoft.Json.Linq;
 using Solveno.Quarino.StdWindowControls;

@@ -8,7 +8,7 @@ namespace Extensibility
 	/// COM add-in lifecycle interface that Office calls on the host; its dispatch IDs must match
 	/// the host's type library.
 	/// </summary>
-	[ComImport, Guid("B65AD801-ABAF-11D0-BB8B-00A0C90F2744"), TypeIdentifier]
+	[ComImport, Guid("B65AD801-ABAF-11D0-BB8B-00A0C90F2744")]
 	public interface IDTExtensibility2
 	{
 		[MethodImpl(MethodImplOptions.InternalCall)]

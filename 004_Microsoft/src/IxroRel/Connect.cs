@@ -381,6 +381,39 @@ namespace IxroRel
 
 
         }
+        /// <summary>
+        /// Hooks the active explorer's selection and folder events and new explorers, once until
+        /// RemoveEvents; the timer's tick is hooked on the first run only.
+        /// </summary>
+        private void SetupEvents()
+        {
+            if (!eventSetup)
+            {
+                currentExplorer = app.ActiveExplorer();
+                currentExplorer.SelectionChange += Connect_SelectionChange;
+                currentExplorer.FolderSwitch += Connect_FolderSwitch;
+                app.Explorers.NewExplorer += Explorers_NewExplorer;
+                if (!eventSetupFirstRun)
+                {
+                    timer1.Tick += timer1_Tick;
+                    eventSetupFirstRun = true;
+                }
+                eventSetup = true;
+            }
+        }
+
+        private void RemoveEvents()
+        {
+            if (eventSetup)
+            {
+                timer1.Enabled = false;
+                currentExplorer.SelectionChange -= Connect_SelectionChange;
+                currentExplorer.FolderSwitch -= Connect_FolderSwitch;
+                app.Explorers.NewExplorer -= Explorers_NewExplorer;
+                eventSetup = false;
+            }
+        }
+
         private void Explorers_NewExplorer(Outlook.Explorer Explorer)
         {
             currentExplorer = Explorer;

@@ -6,13 +6,14 @@ using System.Windows.Forms;
 
 namespace IxroRel
 {
-    public partial class welmedexBarTop : UserControl
+    public partial class welmedexBarTop : UserControl, ITopBar
     {
         public event EventHandler UserLoggedIn;
         public event EventHandler GetBase64OfFile;
         public event EventHandler GetNoteText;
 
         UserControl mainControl;
+        ITopBar tester;
 
         public welmedexBarTop()
         {
@@ -26,7 +27,7 @@ namespace IxroRel
         /// </summary>
         private void welmedexBarTop_Load(object sender, EventArgs e)
         {
-            tester = Solveno.Quarino.WindowsGateKeeper.Factory.GetTopBar(Settings.DefaultDatabase);
+            tester = Factory.GetTopBar(Settings.DefaultDatabase);
             tester.UserLoggedIn += tester_UserLoggedIn;
             tester.GetBase64OfFile += tester_GetBase64OfFile;
             tester.GetNoteText += tester_GetNoteText;
@@ -98,6 +99,29 @@ namespace IxroRel
             {
                 (mainControl as ITopBar).OutlookVersion = value;
             }
+        }
+
+        public void Destroy()
+        {
+            (mainControl as ITopBar).Destroy();
+            this.Dispose(true);
+        }
+
+        public string WordVersion
+        {
+            get { return (mainControl as ITopBar).WordVersion; }
+            set { (mainControl as ITopBar).WordVersion = value; }
+        }
+
+        public string MainWindow
+        {
+            get { return (mainControl as ITopBar).MainWindow; }
+            set { (mainControl as ITopBar).MainWindow = value; }
+        }
+
+        public Microsoft.Office.Interop.Word.Application WordApplication
+        {
+            get { return tester.WordApplication; }
         }
 
         /// <summary>

@@ -6,7 +6,7 @@ namespace Microsoft.Office.Core
     /// <summary>
     /// The host calls GetCustomUI with a ribbon ID and expects ribbon XML, or empty for none.
     /// </summary>
-    [Guid("000C0396-0000-0000-C000-000000000046"), ComImport, TypeIdentifier]
+    [Guid("000C0396-0000-0000-C000-000000000046"), ComImport]
 	public interface IRibbonExtensibility
     {
         [DispId(1)]

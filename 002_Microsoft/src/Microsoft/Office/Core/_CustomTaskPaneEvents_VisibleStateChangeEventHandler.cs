@@ -5,6 +5,5 @@ namespace Microsoft.Office.Core
 	/// <summary>
 	/// Raised when a pane is shown or hidden; the pane reports its new Visible state.
 	/// </summary>
-	[TypeIdentifier("2df8d04c-5bfa-101b-bde5-00aa0044de52", "Microsoft.Office.Core._CustomTaskPaneEvents_VisibleStateChangeEventHandler")]
 	public delegate void _CustomTaskPaneEvents_VisibleStateChangeEventHandler([In, MarshalAs(UnmanagedType.Interface)] CustomTaskPane CustomTaskPaneInst);
 }

@@ -8,7 +8,7 @@ namespace Microsoft.Office.Core
 	/// Office hands this factory to the add-in; CreateCTP builds a custom task pane hosting the
 	/// ActiveX control with the given ProgID.
 	/// </summary>
-	[ComImport, Guid("000C033D-0000-0000-C000-000000000046"), TypeIdentifier]
+	[ComImport, Guid("000C033D-0000-0000-C000-000000000046")]
 	public interface ICTPFactory
 	{
 		[MethodImpl(MethodImplOptions.InternalCall)]

@@ -8,7 +8,7 @@ namespace Microsoft.Office.Core
 	/// Office calls CTPFactoryAvailable once with the factory, and that instance must be kept for
 	/// creating panes later.
 	/// </summary>
-	[ComImport, Guid("000C033E-0000-0000-C000-000000000046"), TypeIdentifier]
+	[ComImport, Guid("000C033E-0000-0000-C000-000000000046")]
 	public interface ICustomTaskPaneConsumer
 	{
 		[MethodImpl(MethodImplOptions.InternalCall)]

@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 
 namespace Microsoft.Office.Interop.Word
 {
-	[TypeIdentifier, Guid("0002096C-0000-0000-C000-000000000046"), DefaultMember("Item"), ComImport]
+	[Guid("0002096C-0000-0000-C000-000000000046"), DefaultMember("Item"), ComImport]
 	public interface Documents : IEnumerable
 	{
 		/// <summary>

@@ -7,7 +7,7 @@ namespace Microsoft.Office.Interop.Word
 	/// <summary>
 	/// Range is the default member.
 	/// </summary>
-	[TypeIdentifier, Guid("00020957-0000-0000-C000-000000000046"), DefaultMember("Range"), ComImport]
+	[Guid("00020957-0000-0000-C000-000000000046"), DefaultMember("Range"), ComImport]
 	public interface Paragraph
 	{
 		Range Range

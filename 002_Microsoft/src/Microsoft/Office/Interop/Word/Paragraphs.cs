@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 
 namespace Microsoft.Office.Interop.Word
 {
-	[TypeIdentifier, Guid("00020958-0000-0000-C000-000000000046"), ComImport]
+	[Guid("00020958-0000-0000-C000-000000000046"), ComImport]
 	public interface Paragraphs : IEnumerable
 	{
 		int Count

@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 
 namespace Microsoft.Office.Interop.Word
 {
-	[TypeIdentifier, Guid("00020975-0000-0000-C000-000000000046"), ComImport, DefaultMember("Text")]
+	[Guid("00020975-0000-0000-C000-000000000046"), ComImport, DefaultMember("Text")]
 	public interface Selection
 	{
 		/// <summary>

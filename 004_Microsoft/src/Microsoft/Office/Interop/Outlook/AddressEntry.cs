@@ -8,7 +8,7 @@ namespace Microsoft.Office.Interop.Outlook
 	/// Embedded interop type that holds only the members this add-in uses, and the dispatch IDs
 	/// must match Outlook's.
 	/// </summary>
-	[ComImport, Guid("0006304B-0000-0000-C000-000000000046"), TypeIdentifier]
+	[ComImport, Guid("0006304B-0000-0000-C000-000000000046")]
 	public interface AddressEntry
 	{
 		[DispId(0xf000)]

@@ -7,7 +7,7 @@ namespace Microsoft.Office.Interop.Outlook
 	/// <summary>
 	/// Embedded subset of Outlook's Attachment; SaveAsFile writes to the given full path.
 	/// </summary>
-	[ComImport, Guid("00063007-0000-0000-C000-000000000046"), TypeIdentifier]
+	[ComImport, Guid("00063007-0000-0000-C000-000000000046")]
 	public interface Attachment
 	{
 		[DispId(0x3704)]

@@ -8,7 +8,7 @@ namespace Microsoft.Office.Interop.Outlook
 	/// <summary>
 	/// Outlook collections are 1-based, so the indexer takes a variant index starting at 1.
 	/// </summary>
-	[ComImport, Guid("0006303C-0000-0000-C000-000000000046"), TypeIdentifier]
+	[ComImport, Guid("0006303C-0000-0000-C000-000000000046")]
 	public interface Attachments : IEnumerable
 	{
 		[DispId(80)]

@@ -8,7 +8,7 @@ namespace Microsoft.Office.Interop.Outlook
 	/// Embedded subset of Outlook's folder interface; Name is read-write and uses dispatch ID
 	/// 0x3001.
 	/// </summary>
-	[ComImport, Guid("00063006-0000-0000-C000-000000000046"), TypeIdentifier]
+	[ComImport, Guid("00063006-0000-0000-C000-000000000046")]
 	public interface MAPIFolder
 	{
 		[DispId(0x3001)]

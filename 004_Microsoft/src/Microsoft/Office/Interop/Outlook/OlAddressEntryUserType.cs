@@ -6,7 +6,6 @@ namespace Microsoft.Office.Interop.Outlook
 	/// Values are sparse and grouped by source: 0 to 5 are server entries, 10s contacts, 20 LDAP,
 	/// 30 SMTP, 40 other. Do not renumber them.
 	/// </summary>
-	[TypeIdentifier("00062fff-0000-0000-c000-000000000046", "Microsoft.Office.Interop.Outlook.OlAddressEntryUserType")]
 	public enum OlAddressEntryUserType
 	{
 		olExchangeUserAddressEntry = 0,
