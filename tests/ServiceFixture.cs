@@ -1,0 +1,81 @@
+using System;
+using System.Windows.Forms;
+using CrmService;
+using Newtonsoft.Json.Linq;
+using Solveno.Quarino.Bullhorn.Windows;
+using Solveno.Quarino.Bullhorn.Windows.Connectors;
+using Xunit;
+
+namespace Welmedex.Tests
+{
+    [CollectionDefinition("service")]
+    public class ServiceCollection : ICollectionFixture<ServiceFixture>
+    {
+    }
+
+    /// <summary>
+    /// Starts the CRM service stand-in on the loopback address that App.config points the client at.
+    /// </summary>
+    public class ServiceFixture : IDisposable
+    {
+        public static CrmServer Server { get; private set; }
+
+        public ServiceFixture()
+        {
+            Server = CrmServer.StartNew("http://127.0.0.1:8775/");
+        }
+
+        /// <summary>
+        /// Puts the client in the state a good log-in leaves, for the jobs behind the licence check:
+        /// the session of the stand-in's user and the layout it serves.
+        /// </summary>
+        public static void LogIn()
+        {
+            CoreSettings.SessionId = Server.Store.SessionKey;
+            CoreSettings.WebUserId = Server.Store.WebUserId;
+            CoreSettings.CrmId = Server.Store.CrmId;
+            CoreSettings.UserJObject = new JObject(new JProperty("d", new JObject(new JProperty("Firstname", Server.Store.Firstname)))).ToString();
+            bool reAuth = false;
+            BsLogin.GetLayoutManager(ref reAuth);
+            Assert.False(reAuth);
+            CoreSettings.LoggedIn = true;
+        }
+
+        /// <summary>
+        /// Pumps the message loop until the condition holds or the time runs out.
+        /// </summary>
+        public static bool WaitFor(Func<bool> condition, int milliseconds = 10000)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+            while (!condition())
+            {
+                if (DateTime.Now > end)
+                {
+                    return false;
+                }
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            return true;
+        }
+
+        public static T Find<T>(Control root, string name) where T : Control
+        {
+            return (T)root.Controls.Find(name, true)[0];
+        }
+
+        /// <summary>
+        /// Raises a control's Click as a mouse click does, labels included.
+        /// </summary>
+        public static void Click(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(control, new object[] { EventArgs.Empty });
+        }
+
+        public void Dispose()
+        {
+            Server.Stop();
+        }
+    }
+}
