@@ -168,6 +168,27 @@ namespace Solveno.Quarino.Bullhorn.Windows
         /// </summary>
         private void ShowEditPage(PageInformation info)
         {
+            string name = info.ControlType ?? "";
+            string mode = EntityTypeOf(name, "Edit") != null ? "Edit" : EntityTypeOf(name, "Task") != null ? "Task" : "Add";
+            string type = EntityTypeOf(name, mode);
+            var edit = new EditRecordControl
+            {
+                EntityType = type,
+                Mode = mode,
+                EntityId = info.ResultId ?? "",
+                EntityName = info.SearchString ?? "",
+                DefaultText = info.SearchDisplay ?? ""
+            };
+            edit.MovePage += PageMove(edit);
+            SetPage(edit, new PageInformation
+            {
+                ControlType = type + mode,
+                ResultId = edit.EntityId,
+                SearchString = edit.EntityName,
+                SearchDisplay = edit.DefaultText,
+                SearchLink = info.SearchLink ?? "",
+                IconType = info.IconType
+            }, true);
         }
 
         /// <summary>
