@@ -22,7 +22,8 @@ namespace Welmedex.Tests
 
         public ServiceFixture()
         {
-            Server = CrmServer.StartNew("http://127.0.0.1:8775/");
+            string connector = System.Configuration.ConfigurationManager.AppSettings["welmedexConnectorUrl"];
+            Server = CrmServer.StartNew(connector.Substring(0, connector.Length - "Connector.svc".Length));
         }
 
         /// <summary>

@@ -341,7 +341,7 @@ namespace Solveno.Quarino.Bullhorn.Windows.Connectors
         {
             try
             {
-                var fi1 = new FileInfo(GetDirectoryPath() + filename);
+                var fi1 = new FileInfo(Path.IsPathRooted(filename) ? filename : GetDirectoryPath() + filename);
                 StringBuilder builder = new StringBuilder();
 
                 if (fi1.Exists)

@@ -65,6 +65,26 @@ namespace SynoLor
         }
 
         /// <summary>
+        /// Types the host object and hooks the timer and Word's window and close events; each
+        /// document gets its pane when its window is activated.
+        /// </summary>
+        public void OnStartupComplete(ref Array custom)
+        {
+            try
+            {
+                app = (Microsoft.Office.Interop.Word.Application)applicationObject;
+
+                timer.Elapsed += new System.Timers.ElapsedEventHandler(timer_Elapsed);
+                app.WindowActivate += new ApplicationEvents4_WindowActivateEventHandler(WordWindowActivate);
+                app.DocumentBeforeClose += new ApplicationEvents4_DocumentBeforeCloseEventHandler(AppOnDocumentBeforeClose);
+            }
+            catch (System.Exception ex)
+            {
+                ShowError("Failed to load Start Up Addin" + ex.Message);
+            }
+        }
+
+        /// <summary>
         /// Fired by the timer after a pane is hidden, this re-docks the active document's pane at
         /// the top and shows it again.
         /// </summary>
@@ -145,6 +165,55 @@ namespace SynoLor
                 ShowPane(Wn, Doc);                
                 SetupStartingEvents();
             }          
+        }
+
+        /// <summary>
+        /// Creates the bar as a pane docked at the top of the document's window and keys it by the
+        /// document's FullName. Height is 80, or 95 for version 16 and later. The pane is made
+        /// visible before the bar is told its document, since the bar forwards to the inner bar
+        /// that its Load creates.
+        /// </summary>
+        void ShowPane(Microsoft.Office.Interop.Word.Window Wn, Microsoft.Office.Interop.Word.Document Doc)
+        {
+            CustomTaskPane ctp = myCtpFactory.CreateCTP("SynoLor.welmedexBarTop", "Welmedex for Word", Wn);
+            ctp.DockPosition = MsoCTPDockPosition.msoCTPDockPositionTop;
+            ctp.Height = 80;
+            int appVersion = GetApplicationMajorVersion();
+            if (appVersion >= 16)
+            {
+                ctp.Height = 95;
+            }
+            ctp.Visible = true;
+            ctp.VisibleStateChange += new _CustomTaskPaneEvents_VisibleStateChangeEventHandler(ctp1_VisibleStateChange);
+
+            htPane.Add(Doc.FullName, ctp);
+            topPane = ctp;
+
+            welmedexBarTop bar = (welmedexBarTop)ctp.ContentControl;
+            bar.MainWindow = Doc.FullName;
+            bar.WordVersion = app.Version;
+            bar.RemoveFromList += new EventHandler(RemoveFromList);
+        }
+
+        /// <summary>
+        /// Hooks the bar of the newest pane. A failed login check is reported but does not stop
+        /// the remaining handlers from being attached.
+        /// </summary>
+        private void SetupStartingEvents()
+        {
+            ((ITopBar)topPane.ContentControl).UserLoggedIn += new EventHandler(Connect_UserLoggedIn);
+
+            try
+            {
+                ((ITopBar)topPane.ContentControl).AreWeLoggedIn();
+            }
+            catch (System.Exception ex)
+            {
+                this.ShowError("Error 54: " + ex.Message + " " + ex.StackTrace);
+            }
+
+            ((ITopBar)topPane.ContentControl).GetBase64OfFile += new EventHandler(Connect_GetBase64OfFile);
+            ((ITopBar)topPane.ContentControl).GetNoteText += new EventHandler(Connect_GetNoteText);
         }
 
         /// <summary>

@@ -48,6 +48,21 @@ namespace SynoLor
 
         }
 
+        /// <summary>
+        /// Creates the inner bar; every forwarding member below needs Load to have run first.
+        /// </summary>
+        private void welmedexBarTop_Load(object sender, EventArgs e)
+        {
+            tester = Factory.GetTopBar(Settings.DefaultDatabase);
+            tester.UserLoggedIn += new EventHandler(tester_UserLoggedIn);
+            tester.GetBase64OfFile += new EventHandler(tester_GetBase64OfFile);
+            tester.GetNoteText += new EventHandler(tester_GetNoteText);
+
+            mainControl = tester.GetControl();
+            mainControl.Dock = DockStyle.Fill;
+            Controls.Add(mainControl);
+        }
+
         void tester_GetNoteText(object sender, EventArgs e)
         {
             if (GetNoteText != null)
@@ -92,6 +107,11 @@ namespace SynoLor
             ((ITopBar)mainControl).DisplayMessage(message, emailAddress, name, attachments, parsing, toAddress, textBody);
         }
 
+        public void ProccessContactSelection(ISelectionContact selectedContact)
+        {
+            ((ITopBar)mainControl).ProccessContactSelection(selectedContact);
+        }
+
         public UserControl GetControl()
         {
             return this;
@@ -105,6 +125,18 @@ namespace SynoLor
         public void RecieveFileLocation(string filelocation, bool base64Attached)
         {
             ((ITopBar)mainControl).RecieveFileLocation(filelocation, base64Attached);
+        }
+
+        public string OutlookVersion
+        {
+            get { return ((ITopBar)mainControl).OutlookVersion; }
+            set { ((ITopBar)mainControl).OutlookVersion = value; }
+        }
+
+        public Microsoft.Office.Interop.Outlook.Application OutlookApplication
+        {
+            get { return ((ITopBar)mainControl).OutlookApplication; }
+            set { ((ITopBar)mainControl).OutlookApplication = value; }
         }
 
         public string WordVersion
