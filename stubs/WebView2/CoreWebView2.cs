@@ -1,11 +1,12 @@
 // Stand-in for the WebView2 browser control's core object (Microsoft.Web.WebView2.Core.CoreWebView2),
 // for runs under Mono. It loads pages with HttpWebRequest (GET, redirects followed one by one),
-// keeps the HTML, and raises NavigationStarting and DOMContentLoaded on the control's thread.
-// Scripts are not run: ExecuteScriptAsync answers a few fixed DOM expressions from the kept HTML.
+// keeps the HTML, and raises NavigationStarting (through the control) and DOMContentLoaded on the
+// control's thread. Scripts are not run: ExecuteScriptAsync answers "document.body.outerHTML"
+// from the kept HTML and gives "null" for anything else.
 using System;
-using System.Collections.Generic;
-using System.IO;
 using System.Net;
+using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Threading.Tasks;
 using WebView2Control = Microsoft.Web.WebView2.WinForms.WebView2;
@@ -16,89 +17,63 @@ namespace Microsoft.Web.WebView2.Core
     public class CoreWebView2
     {
         private const int MaxRedirects = 20;
-        private static readonly Dictionary<string, CookieContainer> Profiles =
-            new Dictionary<string, CookieContainer>(StringComparer.OrdinalIgnoreCase);
+        private const RegexOptions HtmlOptions = RegexOptions.IgnoreCase | RegexOptions.Singleline;
 
         private readonly WebView2Control owner;
-        private readonly CookieContainer cookies;
-        private int navigationId;
-        private bool closed;
-        private string source = "about:blank";
-        private string html = "<html><head></head><body></body></html>";
-        private string pageText = "";
+        private int navigationId;           // only touched on the UI thread
+        private string html = "";
 
-        internal CoreWebView2(WebView2Control owner, string userDataFolder)
+        internal CoreWebView2(WebView2Control owner)
         {
             this.owner = owner;
-            cookies = GetProfileCookies(userDataFolder);
+            Source = new Uri("about:blank");
+            PageText = "";
         }
 
-        /// <summary>Raised before each request, including each redirect hop.</summary>
-        public event EventHandler<CoreWebView2NavigationStartingEventArgs> NavigationStarting;
-
-        /// <summary>Raised once a page's HTML has been loaded and <see cref="Source"/> updated.</summary>
+        /// <summary>Raised once a page's HTML has been loaded and the control's Source updated.</summary>
         public event EventHandler<CoreWebView2DOMContentLoadedEventArgs> DOMContentLoaded;
 
         /// <summary>The current page's address as the code knows it (the original, unmapped form).</summary>
-        public string Source
-        {
-            get { return source; }
-        }
+        internal Uri Source { get; private set; }
 
-        internal string PageText
-        {
-            get { return pageText; }
-        }
+        /// <summary>The page's text with the tags stripped, for painting.</summary>
+        internal string PageText { get; private set; }
 
         /// <summary>Starts loading <paramref name="uri"/>; returns at once, events follow on the UI thread.</summary>
         public void Navigate(string uri)
         {
-            if (uri == null)
-                throw new ArgumentNullException(nameof(uri));
             Uri target;
-            if (!Uri.TryCreate(uri.Trim(), UriKind.Absolute, out target))
+            if (uri == null || !Uri.TryCreate(uri.Trim(), UriKind.Absolute, out target))
                 throw new ArgumentException("The URI is not valid: " + uri, nameof(uri));
-            int id = Interlocked.Increment(ref navigationId);
+            int id = ++navigationId;
             owner.PostToUi(() => StartHop(id, target, 0));
         }
 
         /// <summary>
-        /// Evaluates a few fixed expressions against the loaded HTML and returns the result JSON
-        /// encoded, as the real control does: "document.body.outerHTML" gives a JSON string literal
-        /// (quotes as \", '&lt;' as \u003C, line breaks as \n). Anything else gives "null".
+        /// Returns the result JSON encoded, as the real control does: "document.body.outerHTML"
+        /// gives the page's body element as a JSON string literal. Anything else gives "null".
         /// </summary>
         public Task<string> ExecuteScriptAsync(string javaScript)
         {
-            string result = Evaluate(javaScript);
+            string script = (javaScript ?? "").Trim().TrimEnd(';').TrimEnd();
+            string result = script == "document.body.outerHTML" ? JsonString(BodyOuterHtml(html)) : "null";
             var completion = new TaskCompletionSource<string>();
             owner.PostToUi(() => completion.TrySetResult(result));
             return completion.Task;
         }
 
-        internal void Close()
-        {
-            closed = true;
-            Interlocked.Increment(ref navigationId);
-        }
-
-        private bool IsCurrent(int id)
-        {
-            return !closed && id == Volatile.Read(ref navigationId) && !owner.IsDisposed;
-        }
-
-        // Runs on the UI thread: announce the hop, then fetch it on a worker thread.
+        // Runs on the UI thread: announce the hop, then fetch it on a worker thread. A newer
+        // Navigate makes the older navigation drop out at its next step.
         private void StartHop(int id, Uri logical, int hop)
         {
-            if (!IsCurrent(id))
+            if (id != navigationId)
                 return;
-            var args = new CoreWebView2NavigationStartingEventArgs(logical.AbsoluteUri);
-            owner.OnCoreNavigationStarting(args);
-            NavigationStarting?.Invoke(this, args);
-            if (!IsCurrent(id))
+            owner.OnNavigationStarting(new CoreWebView2NavigationStartingEventArgs(logical.AbsoluteUri));
+            if (id != navigationId)
                 return;
             ThreadPool.QueueUserWorkItem(state =>
             {
-                PageResult result = PageLoader.Load(logical, cookies);
+                PageResult result = PageLoader.Load(logical);
                 owner.PostToUi(() => FinishHop(id, logical, hop, result));
             });
         }
@@ -106,7 +81,7 @@ namespace Microsoft.Web.WebView2.Core
         // Runs on the UI thread: follow a redirect, or take the page and raise DOMContentLoaded.
         private void FinishHop(int id, Uri logical, int hop, PageResult result)
         {
-            if (!IsCurrent(id))
+            if (id != navigationId)
                 return;
             if (result.RedirectTo != null)
             {
@@ -115,67 +90,60 @@ namespace Microsoft.Web.WebView2.Core
                     StartHop(id, result.RedirectTo, hop + 1);
                     return;
                 }
-                result = PageResult.Failure("Too many redirects.");
+                result = new PageResult { Error = "Too many redirects." };
             }
-            source = logical.AbsoluteUri;
+            Source = logical;
             html = result.Html ?? "";
-            pageText = result.Error != null
-                ? "Could not load " + source + "\r\n\r\n" + result.Error
-                : HtmlDocument.PlainText(html);
-            owner.OnCorePageChanged();
+            PageText = result.Error != null
+                ? "Could not load " + logical.AbsoluteUri + "\r\n\r\n" + result.Error
+                : PlainText(html);
+            owner.Invalidate();
             if (result.Error == null)
                 DOMContentLoaded?.Invoke(this, new CoreWebView2DOMContentLoadedEventArgs());
         }
 
-        private string Evaluate(string javaScript)
+        // The <body>...</body> element as written in the page. A page without one gets its
+        // content outside the doctype, html and head wrapped in <body>, as a browser would.
+        private static string BodyOuterHtml(string page)
         {
-            string script = (javaScript ?? "").Trim();
-            while (script.EndsWith(";", StringComparison.Ordinal))
-                script = script.Substring(0, script.Length - 1).TrimEnd();
-            switch (script)
-            {
-                case "document.body.outerHTML":
-                    return Json.Quote(HtmlDocument.BodyOuterHtml(html));
-                case "document.body.innerHTML":
-                    return Json.Quote(HtmlDocument.BodyInnerHtml(html));
-                case "document.documentElement.outerHTML":
-                    return Json.Quote(HtmlDocument.DocumentOuterHtml(html));
-                case "document.title":
-                    return Json.Quote(HtmlDocument.Title(html));
-                case "document.URL":
-                case "location.href":
-                case "window.location.href":
-                case "document.location.href":
-                    return Json.Quote(source);
-                default:
-                    return "null";
-            }
+            Match body = Regex.Match(page, "(<body\\b[^>]*>)(.*?)(?:</body\\s*>|$)", HtmlOptions);
+            if (body.Success)
+                return body.Groups[1].Value + body.Groups[2].Value + "</body>";
+            return "<body>" + Regex.Replace(page, "<!DOCTYPE[^>]*>|</?html\\b[^>]*>|<head\\b.*?</head\\s*>", "", HtmlOptions).Trim() + "</body>";
         }
 
-        private static CookieContainer GetProfileCookies(string userDataFolder)
+        private static string PlainText(string page)
         {
-            string key = "";
-            if (!string.IsNullOrEmpty(userDataFolder))
+            string text = Regex.Replace(BodyOuterHtml(page), "<(script|style)\\b.*?</\\1\\s*>", "", HtmlOptions);
+            text = Regex.Replace(text, "<[^>]*>", "");
+            return WebUtility.HtmlDecode(Regex.Replace(text, "[ \\t]+", " ")).Trim();
+        }
+
+        // A JSON string literal: quotes and backslashes escaped, control characters as \n, \r,
+        // \t or \uXXXX. Regex.Unescape turns it back into the original text.
+        private static string JsonString(string value)
+        {
+            var builder = new StringBuilder(value.Length + 16);
+            builder.Append('"');
+            foreach (char c in value)
             {
-                try
+                switch (c)
                 {
-                    key = Path.GetFullPath(userDataFolder).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar);
-                }
-                catch (Exception)
-                {
-                    key = userDataFolder;
+                    case '"': builder.Append("\\\""); break;
+                    case '\\': builder.Append("\\\\"); break;
+                    case '\n': builder.Append("\\n"); break;
+                    case '\r': builder.Append("\\r"); break;
+                    case '\t': builder.Append("\\t"); break;
+                    default:
+                        if (c < 0x20)
+                            builder.Append("\\u").Append(((int)c).ToString("x4"));
+                        else
+                            builder.Append(c);
+                        break;
                 }
             }
-            lock (Profiles)
-            {
-                CookieContainer container;
-                if (!Profiles.TryGetValue(key, out container))
-                {
-                    container = new CookieContainer();
-                    Profiles[key] = container;
-                }
-                return container;
-            }
+            builder.Append('"');
+            return builder.ToString();
         }
     }
 }
