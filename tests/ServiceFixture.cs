@@ -24,6 +24,11 @@ namespace Welmedex.Tests
         {
             string connector = System.Configuration.ConfigurationManager.AppSettings["welmedexConnectorUrl"];
             Server = CrmServer.StartNew(connector.Substring(0, connector.Length - "Connector.svc".Length));
+            // Under Mono, the first HttpUtility.HtmlEncode in the test domain (TopBar's add-mail)
+            // leaves ConfigurationManager.AppSettings empty; the settings are read now, once, as the
+            // hosts read them at start.
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(
+                typeof(Microsoft.Web.WebView2.WinForms.WebView2).Assembly.GetType("Microsoft.Web.WebView2.Core.HostMap").TypeHandle);
         }
 
         /// <summary>
