@@ -3,6 +3,7 @@
 // close), shows its task panes on top, and below them a folder list and an item list whose
 // selection is the explorer's.
 using System;
+using OfficeInterop;
 using System.Drawing;
 using System.Windows.Forms;
 using Extensibility;

@@ -1,10 +1,9 @@
 // Stand-in for Word for runs under Mono: Office's custom task pane factory. A pane is the control
 // with the given ProgID in a frame (title and close button) at the top of its document window.
 using System;
+using OfficeInterop;
 using System.Drawing;
-using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Office = Microsoft.Office.Core;
@@ -115,77 +114,6 @@ namespace WordHost
         private T OnUi<T>(Func<T> call)
         {
             return Frame.IsHandleCreated && Frame.InvokeRequired ? (T)Frame.Invoke(call) : call();
-        }
-    }
-
-    /// <summary>
-    /// What the COM registry does for the stand-in: the class with a ProgID is the type carrying
-    /// that [ProgId], or, without one, the type of that full name (as regasm registers it).
-    /// </summary>
-    public static class ComClasses
-    {
-        public static object Create(string progId)
-        {
-            Type type = Find(progId, AppDomain.CurrentDomain.GetAssemblies());
-            if (type == null)
-            {
-                var files = Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "*.dll");
-                type = Find(progId, files.Select(TryLoad).Where(a => a != null).ToArray());
-            }
-            if (type == null)
-            {
-                throw new COMException("Class not registered: " + progId);
-            }
-            return Activator.CreateInstance(type);
-        }
-
-        private static Type Find(string progId, Assembly[] assemblies)
-        {
-            foreach (var assembly in assemblies)
-            {
-                Type[] types;
-                try
-                {
-                    types = assembly.GetTypes();
-                }
-                catch (ReflectionTypeLoadException ex)
-                {
-                    types = ex.Types.Where(t => t != null).ToArray();
-                }
-                foreach (var type in types)
-                {
-                    if (type.IsClass && !type.IsAbstract && Registers(type, progId))
-                    {
-                        return type;
-                    }
-                }
-            }
-            return null;
-        }
-
-        private static bool Registers(Type type, string progId)
-        {
-            try
-            {
-                var attribute = type.GetCustomAttribute<ProgIdAttribute>();
-                return attribute != null ? attribute.Value == progId : type.FullName == progId;
-            }
-            catch (Exception)
-            {
-                return false;
-            }
-        }
-
-        private static Assembly TryLoad(string file)
-        {
-            try
-            {
-                return Assembly.Load(AssemblyName.GetAssemblyName(file));
-            }
-            catch (Exception)
-            {
-                return null;
-            }
         }
     }
 }

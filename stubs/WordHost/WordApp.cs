@@ -2,6 +2,7 @@
 // events, and the add-in's loading as Word does it (OnConnection, GetCustomUI, the customUI's
 // onLoad, CTPFactoryAvailable, OnStartupComplete; OnBeginShutdown, OnDisconnection at the end).
 using System;
+using OfficeInterop;
 using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
