@@ -457,7 +457,9 @@ namespace Solveno.Quarino.Bullhorn.Windows
             }
             pn_Page.ResumeLayout(true);
 
+            // The login page leaves out the buttons and the search box, which lead past it.
             pn_Footer.Visible = info.ControlType != "Login";
+            header1.Visible = pn_Footer.Visible;
         }
     }
 }

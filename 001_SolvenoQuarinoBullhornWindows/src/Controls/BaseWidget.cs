@@ -94,7 +94,7 @@ namespace Solveno.Quarino.Bullhorn.Windows.Controls
             // Any exception while applying results, such as a missing key, is swallowed.
             try
             {
-                if ((!this.Disposing || !this.IsDisposed))
+                if (!this.Disposing && !this.IsDisposed)
                 {
                     if ((e.Error == null) && (e.Result != null))
                     {
