@@ -115,11 +115,6 @@ namespace Welmedex.Tests
             return line;
         }
 
-        private static IEnumerable<Control> All(Control root)
-        {
-            return root.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
-        }
-
         private static string Text(Control root, string name) => Find<Control>(root, name).Text;
 
         private static string Title(Control page, string name) => Find<AccordianHeader>(page, name).HeaderTitle;

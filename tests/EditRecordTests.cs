@@ -40,11 +40,6 @@ namespace Welmedex.Tests
             return page;
         }
 
-        private static IEnumerable<Control> All(Control root)
-        {
-            return root.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
-        }
-
         private static EditLineControl Text(EditRecordControl page, string name)
         {
             return page.flFields.Controls.OfType<EditLineControl>().Single(c => c.Line.Name == name);

@@ -66,7 +66,7 @@ namespace Welmedex.Tests
 
             Click(Find<Label>(Bar, "lbMessage"));
 
-            Assert.NotEmpty(Descendants(DropDown).OfType<LoginControl>());
+            Assert.NotEmpty(All(DropDown).OfType<LoginControl>());
         }
 
         [Fact]
@@ -74,7 +74,7 @@ namespace Welmedex.Tests
         {
             Start(new Mailbox());
             Click(Find<Label>(Bar, "lbMessage"));
-            var login = Descendants(DropDown).OfType<LoginControl>().Single();
+            var login = All(DropDown).OfType<LoginControl>().Single();
 
             Find<Control>(login, "txt_username").Text = Server.Store.Username;
             Find<Control>(login, "txt_password").Text = Server.Store.Password;
@@ -258,17 +258,6 @@ namespace Welmedex.Tests
         private bool Idle() => typeof(TopBar).GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
             .Where(f => f.FieldType == typeof(BackgroundWorker)).All(f => !((BackgroundWorker)f.GetValue(Bar)).IsBusy);
 
-        private static IEnumerable<Control> Descendants(Control control) =>
-            control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
-
-        /// <summary>The rows of a CRM read for one record, through the client's own connector.</summary>
-        private static List<JObject> Read(string entityName, string id)
-        {
-            bool reAuth = false, hasError = false;
-            var ids = new List<JObject> { BsEntity.GenerateEntityField("userID", id) };
-            var values = BsEntity.SelectEntity(entityName, ids, ref reAuth, ref hasError)["d"]?["Values"] ?? new JArray();
-            return values.Select(v => v.Type == JTokenType.String ? JObject.Parse((string)v) : (JObject)v).ToList();
-        }
 
         /// <summary>A click; what the add-in throws into it is logged, as the stand-in does with a real click.</summary>
         private static void UserClick(Action click)

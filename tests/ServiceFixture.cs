@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using CrmService;
 using Newtonsoft.Json.Linq;
@@ -63,6 +65,20 @@ namespace Welmedex.Tests
                 System.Threading.Thread.Sleep(20);
             }
             return true;
+        }
+
+        public static IEnumerable<Control> All(Control root)
+        {
+            return root.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+        }
+
+        /// <summary>The rows of a CRM read for one record, through the client's own connector.</summary>
+        public static List<JObject> Read(string entityName, string id)
+        {
+            bool reAuth = false, hasError = false;
+            var ids = new List<JObject> { BsEntity.GenerateEntityField("userID", id) };
+            var values = BsEntity.SelectEntity(entityName, ids, ref reAuth, ref hasError)["d"]?["Values"] ?? new JArray();
+            return values.Select(v => v.Type == JTokenType.String ? JObject.Parse((string)v) : (JObject)v).ToList();
         }
 
         public static T Find<T>(Control root, string name) where T : Control

@@ -88,7 +88,7 @@ namespace Welmedex.Tests
             word.LoadAddIn();
             var frame = Pane(Open("letter.txt")).Parent;
 
-            Descendants(frame).OfType<Button>().Single().PerformClick();
+            All(frame).OfType<Button>().Single().PerformClick();
 
             Assert.False(frame.Visible);
             Assert.True(WaitFor(() => frame.Visible));
@@ -161,7 +161,7 @@ namespace Welmedex.Tests
             Search(window, "John Smith");
             window.Close();
 
-            Assert.Empty(Descendants(window).OfType<SynoLor.welmedexBarTop>());
+            Assert.Empty(All(window).OfType<SynoLor.welmedexBarTop>());
             Assert.Equal("before", CoreSettings.CurrentSearchTerm);
             Assert.Equal("", log.ToString());
         }
@@ -201,10 +201,10 @@ namespace Welmedex.Tests
         private static void Search(DocumentWindow window, string text)
         {
             window.Body.Select(text.Length == 0 ? 0 : window.Body.Text.IndexOf(text), text.Length);
-            Descendants(window).OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().Single(i => i.Text == "Search").PerformClick();
+            All(window).OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().Single(i => i.Text == "Search").PerformClick();
         }
 
-        private static SynoLor.welmedexBarTop Pane(DocumentWindow window) => Descendants(window).OfType<SynoLor.welmedexBarTop>().SingleOrDefault();
+        private static SynoLor.welmedexBarTop Pane(DocumentWindow window) => All(window).OfType<SynoLor.welmedexBarTop>().SingleOrDefault();
 
         private static TopBar Bar(DocumentWindow window) => Pane(window)?.Controls.OfType<TopBar>().SingleOrDefault();
 
@@ -213,17 +213,5 @@ namespace Welmedex.Tests
         /// <summary>None of the bar's workers (log-in check, search, activity, filing) is running.</summary>
         private static bool Idle(DocumentWindow window) => Bar(window) == null || typeof(TopBar).GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
             .Where(f => f.FieldType == typeof(BackgroundWorker)).All(f => !((BackgroundWorker)f.GetValue(Bar(window))).IsBusy);
-
-        private static IEnumerable<Control> Descendants(Control control) =>
-            control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
-
-        /// <summary>The rows of a CRM read for one record, through the client's own connector.</summary>
-        private static List<JObject> Read(string entityName, string id)
-        {
-            bool reAuth = false, hasError = false;
-            var ids = new List<JObject> { BsEntity.GenerateEntityField("userID", id) };
-            var values = BsEntity.SelectEntity(entityName, ids, ref reAuth, ref hasError)["d"]?["Values"] ?? new JArray();
-            return values.Select(v => v.Type == JTokenType.String ? JObject.Parse((string)v) : (JObject)v).ToList();
-        }
     }
 }
