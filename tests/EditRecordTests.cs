@@ -93,6 +93,7 @@ namespace Welmedex.Tests
             Save(form, page, type);
 
             Assert.Equal(name, Read(type, CoreSettings.CurrentId)[nameField]);
+            Assert.Equal("Company", CoreSettings.History.Last().ControlName);
             form.Close();
         }
 

@@ -415,8 +415,9 @@ namespace Solveno.Quarino.Bullhorn.Windows
         /// </summary>
         private void SetPage(Control page, PageInformation info, bool remember)
         {
-            // The page left is remembered unless it is the login page or the same page again.
-            if (remember && currentInfo != null && currentInfo.ControlType != "Login"
+            // The page left is remembered unless it is the login page, an add/edit page (done once
+            // saved) or the same page again.
+            if (remember && currentInfo != null && currentInfo.ControlType != "Login" && !(currentPage is EditRecordControl)
                 && !(currentInfo.ControlType == info.ControlType && currentInfo.ResultId == info.ResultId
                      && currentInfo.SearchString == info.SearchString))
             {
