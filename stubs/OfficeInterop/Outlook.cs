@@ -37,17 +37,11 @@ namespace Microsoft.Office.Interop.Outlook
 
     public enum OlSaveAsType
     {
-        olTXT = 0,
-        olRTF = 1,
-        olTemplate = 2,
-        olMSG = 3,
-        olDoc = 4,
-        olHTML = 5
+        olMSG = 3
     }
 
     public enum OlDefaultFolders
     {
-        olFolderDeletedItems = 3,
         olFolderOutbox = 4,
         olFolderSentMail = 5,
         olFolderInbox = 6,
@@ -65,7 +59,6 @@ namespace Microsoft.Office.Interop.Outlook
         string SenderEmailAddress { get; }
         string SentOnBehalfOfName { get; set; }
         string To { get; set; }
-        string Subject { get; set; }
         Recipients Recipients { get; }
         PropertyAccessor PropertyAccessor { get; }
         AddressEntry Sender { get; set; }
