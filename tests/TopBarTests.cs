@@ -60,6 +60,21 @@ namespace Welmedex.Tests
         }
 
         [Fact]
+        public void ASearchFromTheBarShowsItsTermInTheOpenDropDown()
+        {
+            TopBar bar = NewBar(out Form form);
+            bar.DropMainBar();
+            BarDropDownFrm dropDown = Application.OpenForms.OfType<BarDropDownFrm>().Single();
+
+            bar.DisplayMessage("Hello", "priya.patel@mail.example", "Priya Patel", new List<string>(), false, "me@firm.example", "Hello");
+
+            Assert.Equal("Priya Patel|priya.patel@mail.example", Find<TextBox>(dropDown, "txt_search").Text);
+            WaitForSearch(bar);
+            dropDown.Close();
+            form.Close();
+        }
+
+        [Fact]
         public void AContactIsSearchedByNameAndAddressElseAddressElseCompany()
         {
             TopBar bar = NewBar(out Form form);

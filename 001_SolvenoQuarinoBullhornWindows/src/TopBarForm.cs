@@ -647,6 +647,7 @@ namespace Solveno.Quarino.Bullhorn.Windows
                 // match what was searched.
                 emailAddress = CleanSearchSTring(emailAddress);
                 CoreSettings.CurrentSearchTerm = emailAddress;
+                SetSearchTermInForm(emailAddress);
                 CoreSettings.CurrentControl = "Search";
                 CoreSettings.SearchCurrentControl = "Search";
                 CoreSettings.SearchSearchTerm = emailAddress;
