@@ -302,6 +302,21 @@ namespace Welmedex.Tests
         }
 
         [Fact]
+        public void TheNoteIconOfASearchResultAddsTheMailTextToThatRecord()
+        {
+            ActAsHost("Met at the fair " + Unique);
+            OpenFromBar<Welcome>("bt_WelmedexMain");
+            Find<header>(DropDown, "header1").txt_search.Text = "Liam";
+            Click(Find<Control>(DropDown, "bt_Search"));
+            LineControl line = null;
+            Assert.True(WaitFor(() => (line = All(Wait<SearchControl>()).OfType<LineControl>().FirstOrDefault(l => l.LineResult.ResultId == "103")) != null));
+
+            Click(Find<Control>(line, "pbNote"));
+
+            Assert.True(WaitFor(() => Rows("candidatenotes", "userID", "103").Any(n => ((string)n["Message"]).Contains("Met at the fair " + Unique))));
+        }
+
+        [Fact]
         public void SettingsRefreshTheSettingsAndLogOut()
         {
             var told = new List<string>();

@@ -184,10 +184,16 @@ namespace Solveno.Quarino.Bullhorn.Windows.Controls
             }
         }
 
+        /// <summary>
+        /// The row's record is stored as the note's target before the event fires, as the Document
+        /// page does, so the handlers can read it from CoreSettings.
+        /// </summary>
         private void pbNote_Click(object sender, EventArgs e)
         {
             if (AttachNote != null)
             {
+                CoreSettings.CurrentEntityId = LineResult.ResultId;
+                CoreSettings.CurrentEntityType = LineResult.ControlType;
                 AttachNote(this, EventArgs.Empty);
             }
         }
