@@ -245,6 +245,25 @@ namespace Welmedex.Tests
             Assert.Contains(Rows("candidatenotes", "userID", "104"), n => (string)n["Message"] == "Met " + Unique && (string)n["Action"] == "Meeting");
         }
 
+        [Fact]
+        public void TheNotesAddNoteLinkOpensTheNotePageOfThatRecord()
+        {
+            OpenFromBar<Welcome>("bt_WelmedexMain");
+            Find<header>(DropDown, "header1").txt_search.Text = "John Smith";
+            Click(Find<Control>(DropDown, "bt_Search"));
+            LineControl line = null;
+            Assert.True(WaitFor(() => (line = All(Wait<SearchControl>()).OfType<LineControl>().FirstOrDefault(l => l.LineResult.ResultId == "101")) != null));
+            Candidate candidate = Go<Candidate>(line, "lbName");
+            LinkLabel add = null;
+            Assert.True(WaitFor(() => (add = All(candidate).OfType<LinkLabel>().FirstOrDefault(l => l.Text == "Add Note")) != null));
+
+            typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(add, new object[] { new LinkLabelLinkClickedEventArgs(add.Links[0]) });
+
+            NoteControl page = Wait<NoteControl>();
+            Assert.Equal("101", page.EntityId);
+            Assert.Equal("John Smith", page.EntityName);
+        }
+
         [Theory]
         [InlineData("Liam O'Brien", "liam.obrien@mail.example", "innerButton5", "TearsheetList", "Hot Candidates", "103")]
         [InlineData("Peter Baker", "peter.baker@acme.example", "innerButton6", "DistributionList", "Event Invitations", "202")]

@@ -167,7 +167,7 @@ public partial class CoreNoteControl : UserControl
                     if (result != null)
                     {
                         // Add above the note header control the new button for adding a note
-                        LineAction n_line = new LineAction("Add Note", MainEntity + "Note", MainId, MainEntity);
+                        LineAction n_line = new LineAction("Add Note", MainEntity + "Note", MainId, EntityLabel);
                         n_line.Width = flNotes.Width - 36;
                         n_line.MovePage += new EventHandler(CoreDetails_MovePage);
                         flNotes.Controls.Add(n_line);
