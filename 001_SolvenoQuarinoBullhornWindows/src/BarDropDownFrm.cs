@@ -163,8 +163,7 @@ namespace Solveno.Quarino.Bullhorn.Windows
 
         /// <summary>
         /// Add and edit pages ({Type}Edit, {Type}Task, ContactAdd, CandidateAdd, OpportunityAdd,
-        /// LeadAdd). Nothing is shown yet; this is the one place to build them (with
-        /// SetPage(page, info, true) once a page exists).
+        /// LeadAdd, CompanyAdd): one EditRecordControl in the mode the name ends with.
         /// </summary>
         private void ShowEditPage(PageInformation info)
         {
