@@ -100,6 +100,24 @@ namespace Welmedex.Tests
             return Wait<T>();
         }
 
+        /// <summary>Opens the drop-down from the bar's main button and searches for term by hand.</summary>
+        private SearchControl SearchByHand(string term)
+        {
+            OpenFromBar<Welcome>("bt_WelmedexMain");
+            Find<header>(DropDown, "header1").txt_search.Text = term;
+            Click(Find<Control>(DropDown, "bt_Search"));
+            return Wait<SearchControl>();
+        }
+
+        /// <summary>Searches for term by hand and waits for the result row of record id.</summary>
+        private LineControl SearchResult(string term, string id)
+        {
+            SearchControl page = SearchByHand(term);
+            LineControl line = null;
+            Assert.True(WaitFor(() => (line = All(page).OfType<LineControl>().FirstOrDefault(l => l.LineResult.ResultId == id)) != null));
+            return line;
+        }
+
         private static T Wait<T>() where T : Control
         {
             T page = null;
@@ -192,11 +210,9 @@ namespace Welmedex.Tests
         [Fact]
         public void ASearchByHandOpensTheChosenResult()
         {
-            OpenFromBar<Welcome>("bt_WelmedexMain");
-            Find<header>(DropDown, "header1").txt_search.Text = "Northwind";
-            Click(Find<Control>(DropDown, "bt_Search"));
+            SearchControl search = SearchByHand("Northwind");
 
-            Company company = Go<Company>(Line(Wait<SearchControl>(), "Northwind Trading (+353 1 555 0142)"), "lbName");
+            Company company = Go<Company>(Line(search, "Northwind Trading (+353 1 555 0142)"), "lbName");
 
             Assert.Equal("302", company.MainId);
         }
@@ -248,11 +264,7 @@ namespace Welmedex.Tests
         [Fact]
         public void TheNotesAddNoteLinkOpensTheNotePageOfThatRecord()
         {
-            OpenFromBar<Welcome>("bt_WelmedexMain");
-            Find<header>(DropDown, "header1").txt_search.Text = "John Smith";
-            Click(Find<Control>(DropDown, "bt_Search"));
-            LineControl line = null;
-            Assert.True(WaitFor(() => (line = All(Wait<SearchControl>()).OfType<LineControl>().FirstOrDefault(l => l.LineResult.ResultId == "101")) != null));
+            LineControl line = SearchResult("John Smith", "101");
             Candidate candidate = Go<Candidate>(line, "lbName");
             LinkLabel add = null;
             Assert.True(WaitFor(() => (add = All(candidate).OfType<LinkLabel>().FirstOrDefault(l => l.Text == "Add Note")) != null));
@@ -324,11 +336,7 @@ namespace Welmedex.Tests
         public void TheNoteIconOfASearchResultAddsTheMailTextToThatRecord()
         {
             ActAsHost("Met at the fair " + Unique);
-            OpenFromBar<Welcome>("bt_WelmedexMain");
-            Find<header>(DropDown, "header1").txt_search.Text = "Liam";
-            Click(Find<Control>(DropDown, "bt_Search"));
-            LineControl line = null;
-            Assert.True(WaitFor(() => (line = All(Wait<SearchControl>()).OfType<LineControl>().FirstOrDefault(l => l.LineResult.ResultId == "103")) != null));
+            LineControl line = SearchResult("Liam", "103");
 
             Click(Find<Control>(line, "pbNote"));
 
