@@ -86,7 +86,10 @@ namespace Welmedex.Tests
         public void AHiddenPaneIsShownAgain()
         {
             word.LoadAddIn();
-            var frame = Pane(Open("letter.txt")).Parent;
+            var first = Open("first.txt");
+            Open("second.txt");
+            word.Open(first.FullName);
+            var frame = Pane(first).Parent;
 
             All(frame).OfType<Button>().Single().PerformClick();
 

@@ -100,12 +100,11 @@ namespace SynoLor
                 {
                     ctp.DockPosition = MsoCTPDockPosition.msoCTPDockPositionTop;
                     ctp.Height = 80;
-                    // Major version 16 or higher asks for 95 instead of 80, applied to topPane
-                    // rather than ctp.
+                    // Major version 16 or higher asks for 95 instead of 80.
                     int appVersion = GetApplicationMajorVersion();
                     if (appVersion >= 16)
                     {
-                        topPane.Height = 95;
+                        ctp.Height = 95;
                     }
                     ctp.Visible = true;
                 }
