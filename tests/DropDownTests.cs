@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
@@ -74,11 +72,6 @@ namespace Welmedex.Tests
             Application.DoEvents();
         }
 
-        private static BarDropDownFrm DropDown => Application.OpenForms.OfType<BarDropDownFrm>().SingleOrDefault();
-
-        /// <summary>The page the drop-down shows.</summary>
-        private static Control Page => DropDown == null ? null : Find<Panel>(DropDown, "pn_Page").Controls.Cast<Control>().SingleOrDefault();
-
         /// <summary>Clicks a control of the bar and returns the page the drop-down opens on.</summary>
         private T OpenFromBar<T>(string barControl) where T : Control
         {
@@ -91,38 +84,6 @@ namespace Welmedex.Tests
         {
             ShowMail(name, address);
             return OpenFromBar<T>("lbMessage");
-        }
-
-        /// <summary>Clicks the named control inside root and returns the page the drop-down moves to.</summary>
-        private static T Go<T>(Control root, string control) where T : Control
-        {
-            Click(Find<Control>(root, control));
-            return Wait<T>();
-        }
-
-        /// <summary>Opens the drop-down from the bar's main button and searches for term by hand.</summary>
-        private SearchControl SearchByHand(string term)
-        {
-            OpenFromBar<Welcome>("bt_WelmedexMain");
-            Find<header>(DropDown, "header1").txt_search.Text = term;
-            Click(Find<Control>(DropDown, "bt_Search"));
-            return Wait<SearchControl>();
-        }
-
-        /// <summary>Searches for term by hand and waits for the result row of record id.</summary>
-        private LineControl SearchResult(string term, string id)
-        {
-            SearchControl page = SearchByHand(term);
-            LineControl line = null;
-            Assert.True(WaitFor(() => (line = All(page).OfType<LineControl>().FirstOrDefault(l => l.LineResult.ResultId == id)) != null));
-            return line;
-        }
-
-        private static T Wait<T>() where T : Control
-        {
-            T page = null;
-            Assert.True(WaitFor(() => (page = Page as T) != null), "the drop-down shows " + Page?.GetType().Name);
-            return page;
         }
 
         /// <summary>Waits for the result line showing display (a search result, a company's contact).</summary>
@@ -164,38 +125,6 @@ namespace Welmedex.Tests
             return res["d"]["Values"] is JArray rows ? rows.Select(r => JObject.Parse(r.ToString())).ToList() : new List<JObject> { (JObject)res["d"]["Values"] };
         }
 
-        private static string SaveFolder
-        {
-            get
-            {
-                string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "welmedexLimited") + Path.DirectorySeparatorChar;
-                Directory.CreateDirectory(folder);
-                return folder;
-            }
-        }
-
-        /// <summary>
-        /// Stands in for the add-in's part (Connect_GetBase64OfFile, Connect_GetNoteText): saves the
-        /// mail, an attachment or the mail's text in the save folder and hands it back to the bar.
-        /// </summary>
-        private void ActAsHost(string mailText)
-        {
-            Bar.GetBase64OfFile += (sender, e) =>
-            {
-                string name = sender.ToString() == "Original Email" ? "mail.msg" : sender.ToString();
-                File.WriteAllText(SaveFolder + name, "Saved " + name + " " + Unique);
-                Bar.RecieveFileLocation(name, true);
-            };
-            Bar.GetNoteText += (sender, e) =>
-            {
-                using (var writer = new StreamWriter(File.Open(SaveFolder + "mail.txt", FileMode.Create), Encoding.UTF8))
-                {
-                    writer.WriteLine(mailText);
-                }
-                Bar.RecieveFileLocation(SaveFolder + "mail.txt", false);
-            };
-        }
-
         // ------------------------------------------------------------------ jobs
 
         [Fact]
@@ -210,7 +139,7 @@ namespace Welmedex.Tests
         [Fact]
         public void ASearchByHandOpensTheChosenResult()
         {
-            SearchControl search = SearchByHand("Northwind");
+            SearchControl search = SearchByHand(Bar, "Northwind");
 
             Company company = Go<Company>(Line(search, "Northwind Trading (+353 1 555 0142)"), "lbName");
 
@@ -264,7 +193,7 @@ namespace Welmedex.Tests
         [Fact]
         public void TheNotesAddNoteLinkOpensTheNotePageOfThatRecord()
         {
-            LineControl line = SearchResult("John Smith", "101");
+            LineControl line = SearchResult(Bar, "John Smith", "101");
             Candidate candidate = Go<Candidate>(line, "lbName");
             LinkLabel add = null;
             Assert.True(WaitFor(() => (add = All(candidate).OfType<LinkLabel>().FirstOrDefault(l => l.Text == "Add Note")) != null));
@@ -299,48 +228,6 @@ namespace Welmedex.Tests
 
             Wait<Candidate>();
             Assert.Equal("1", (string)Rows("candidateactivitywidget", "userID", "103").Single()["SendOuts"]);
-        }
-
-        [Theory]
-        [InlineData("Original Email", "mail", ".msg")]
-        [InlineData("cv.pdf", "cv", ".pdf")]
-        public void TheMailOrOneOfItsAttachmentsIsFiledOnTheRecord(string choice, string title, string type)
-        {
-            ActAsHost("");
-            ShowMail("Priya Patel", "priya.patel@mail.example", "Original Email", "cv.pdf");
-            Candidate candidate = OpenFromBar<Candidate>("lbMessage");
-            DocumentControl page = Go<DocumentControl>(candidate, "innerButton7");
-            Find<ComboBox>(page, "cbDocument").SelectedItem = choice;
-
-            Go<Candidate>(page, "bt_Save");
-
-            JObject file = null;
-            Assert.True(WaitFor(() => (file = Rows("candidatefiles", "userID", "102").LastOrDefault(f => (string)f["Title"] == title && (string)f["FileType"] == type)) != null));
-            Assert.Equal("Saved " + title + type + " " + Unique, Encoding.UTF8.GetString(Server.Store.FileBytes((string)file["Id"])));
-        }
-
-        [Fact]
-        public void TheMailsTextIsAddedAsANote()
-        {
-            ActAsHost("Please call me back " + Unique);
-            Contact contact = OpenRecord<Contact>("Diana Walsh", "diana.walsh@northwind.example");
-            DocumentControl page = Go<DocumentControl>(contact, "innerButton7");
-            Find<RadioButton>(page, "radioButton1").Checked = true;
-
-            Go<Contact>(page, "bt_Save");
-
-            Assert.True(WaitFor(() => Rows("contactnotes", "userID", "203").Any(n => ((string)n["Message"]).Contains("Please call me back " + Unique) && (string)n["Action"] == "Email")));
-        }
-
-        [Fact]
-        public void TheNoteIconOfASearchResultAddsTheMailTextToThatRecord()
-        {
-            ActAsHost("Met at the fair " + Unique);
-            LineControl line = SearchResult("Liam", "103");
-
-            Click(Find<Control>(line, "pbNote"));
-
-            Assert.True(WaitFor(() => Rows("candidatenotes", "userID", "103").Any(n => ((string)n["Message"]).Contains("Met at the fair " + Unique))));
         }
 
         [Fact]

@@ -9,7 +9,8 @@ using Newtonsoft.Json.Linq;
 using OutlookHost;
 using Solveno.Quarino.Bullhorn.Windows;
 using Solveno.Quarino.Bullhorn.Windows.Connectors;
-using LoginControl = Solveno.Quarino.Bullhorn.Windows.Controls.LoginControl;
+using Solveno.Quarino.Bullhorn.Windows.Controls;
+using Contact = OutlookHost.Contact;
 using Solveno.Quarino.StdWindowControls;
 using Xunit;
 using static Welmedex.Tests.ServiceFixture;
@@ -24,7 +25,14 @@ namespace Welmedex.Tests
     public class OutlookAddInTests : IDisposable
     {
         private const string LogInText = "Click here to login into Welmedex for Outlook";
+        private readonly System.IO.TextWriter error = Console.Error;
+        private readonly System.IO.StringWriter log = new System.IO.StringWriter();
         private MainWindow host;
+
+        public OutlookAddInTests()
+        {
+            Console.SetError(log);
+        }
 
         public void Dispose()
         {
@@ -41,6 +49,7 @@ namespace Welmedex.Tests
                 host.Dispose();
             }
             CoreSettings.LoggedIn = false;
+            Console.SetError(error);
         }
 
         [Fact]
@@ -147,6 +156,7 @@ namespace Welmedex.Tests
             var files = Read("contactfiles", contactId);
             Assert.Contains(files, f => (string)f["Title"] == "mail" && (string)f["FileType"] == ".msg");
             Assert.Contains(files, f => (string)f["Title"] == "brief" && (int)f["Size"] == pdf.Length);
+            Assert.Equal("", log.ToString());
         }
 
         [Fact]
@@ -160,6 +170,42 @@ namespace Welmedex.Tests
 
             Assert.True(WaitFor(Idle));
             Assert.Contains(Read("contactnotes", CoreSettings.TopId), n => ((string)n["Message"]).Contains("Monday at ten suits me."));
+            Assert.Equal("", log.ToString());
+        }
+
+        [Fact]
+        public void TheDocumentPageFilesTheMailOrAddsItsTextAsANote()
+        {
+            StartLoggedIn(new Mailbox { Inbox = { Mail("Priya Patel", "priya.patel@mail.example", "Thursday works for the interview.") } });
+            host.SelectItem(0);
+            Assert.True(WaitFor(() => Idle() && CoreSettings.TopId == "102"));
+            Click(Find<Label>(Bar, "lbMessage"));
+
+            var page = Go<DocumentControl>(Wait<Candidate>(), "innerButton7");
+            UserClick(() => Click(Find<Control>(page, "bt_Save")));
+            Assert.True(WaitFor(Idle));
+            page = Go<DocumentControl>(Wait<Candidate>(), "innerButton7");
+            Find<RadioButton>(page, "radioButton1").Checked = true;
+            UserClick(() => Click(Find<Control>(page, "bt_Save")));
+            Assert.True(WaitFor(Idle));
+
+            Wait<Candidate>();
+            var file = Read("candidatefiles", "102").Single(f => (string)f["Title"] == "mail" && (string)f["FileType"] == ".msg");
+            Assert.Contains("Thursday works for the interview.", System.Text.Encoding.UTF8.GetString(Server.Store.FileBytes((string)file["Id"])));
+            Assert.Equal("Email", (string)Read("candidatenotes", "102").Single(n => ((string)n["Message"]).Contains("Thursday works for the interview."))["Action"]);
+        }
+
+        [Fact]
+        public void TheNoteIconOfASearchResultAddsTheMailTextToThatRecord()
+        {
+            StartLoggedIn(new Mailbox { Inbox = { Mail("Sarah Connor", "sarah.connor@acme.example", "Met Liam at the fair.") } });
+            host.SelectItem(0);
+            Assert.True(WaitFor(Idle));
+
+            UserClick(() => Click(Find<Control>(SearchResult(Bar, "Liam", "103"), "pbNote")));
+
+            Assert.True(WaitFor(Idle));
+            Assert.Contains(Read("candidatenotes", "103"), n => ((string)n["Message"]).Contains("Met Liam at the fair."));
         }
 
         [Fact]
@@ -249,8 +295,6 @@ namespace Welmedex.Tests
         }
 
         private TopBar Bar => host.Controls.OfType<welmedexBarTop>().SelectMany(p => p.Controls.OfType<TopBar>()).FirstOrDefault();
-
-        private static BarDropDownFrm DropDown => Application.OpenForms.OfType<BarDropDownFrm>().Single();
 
         private string Text(string name) => Find<Control>(Bar, name).Text;
 

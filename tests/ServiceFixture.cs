@@ -6,6 +6,7 @@ using CrmService;
 using Newtonsoft.Json.Linq;
 using Solveno.Quarino.Bullhorn.Windows;
 using Solveno.Quarino.Bullhorn.Windows.Connectors;
+using Solveno.Quarino.Bullhorn.Windows.Controls;
 using Xunit;
 
 namespace Welmedex.Tests
@@ -93,6 +94,45 @@ namespace Welmedex.Tests
         {
             typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
                 .Invoke(control, new object[] { EventArgs.Empty });
+        }
+
+        public static BarDropDownFrm DropDown => Application.OpenForms.OfType<BarDropDownFrm>().SingleOrDefault();
+
+        /// <summary>The page the drop-down shows.</summary>
+        public static Control Page => DropDown == null ? null : Find<Panel>(DropDown, "pn_Page").Controls.Cast<Control>().SingleOrDefault();
+
+        public static T Wait<T>() where T : Control
+        {
+            T page = null;
+            Assert.True(WaitFor(() => (page = Page as T) != null), "the drop-down shows " + Page?.GetType().Name);
+            return page;
+        }
+
+        /// <summary>Clicks the named control inside root and returns the page the drop-down moves to.</summary>
+        public static T Go<T>(Control root, string control) where T : Control
+        {
+            Click(Find<Control>(root, control));
+            return Wait<T>();
+        }
+
+        /// <summary>Opens the drop-down from the bar's main button, on any page, and searches for term by hand.</summary>
+        public static SearchControl SearchByHand(TopBar bar, string term)
+        {
+            Control first = Go<Control>(bar, "bt_WelmedexMain");
+            Find<header>(DropDown, "header1").txt_search.Text = term;
+            Click(Find<Control>(DropDown, "bt_Search"));
+            SearchControl page = null;
+            Assert.True(WaitFor(() => (page = Page as SearchControl) != null && page != first));
+            return page;
+        }
+
+        /// <summary>Searches for term by hand and waits for the result row of record id.</summary>
+        public static LineControl SearchResult(TopBar bar, string term, string id)
+        {
+            SearchControl page = SearchByHand(bar, term);
+            LineControl line = null;
+            Assert.True(WaitFor(() => (line = All(page).OfType<LineControl>().FirstOrDefault(l => l.LineResult.ResultId == id)) != null));
+            return line;
         }
 
         public void Dispose()

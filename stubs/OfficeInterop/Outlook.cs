@@ -1,10 +1,14 @@
 // Stand-in for the parts of Outlook's type library that the add-ins use and that the project's own
-// embedded interop files do not hold. Plain interfaces: the Outlook stand-in host (stubs/OutlookHost)
-// implements them, as Outlook's COM objects do for the real add-in.
+// embedded interop files do not hold. The Outlook stand-in host (stubs/OutlookHost) implements the
+// interfaces, as Outlook's COM objects do for the real add-in. Those of the objects that Outlook
+// hands the add-in (Application, MailItem, ContactItem) are COM interfaces, each with a COM class,
+// so that the stand-in can hand them over as COM objects.
 using System.Collections;
+using System.Runtime.InteropServices;
 
 namespace Microsoft.Office.Interop.Outlook
 {
+    [ComImport, Guid("AF90AEA6-F30F-418E-B27F-808B677DAC0F")]
     public interface Application
     {
         string Version { get; }
@@ -48,6 +52,7 @@ namespace Microsoft.Office.Interop.Outlook
         olFolderContacts = 10
     }
 
+    [ComImport, Guid("A5987BFA-D5E3-4364-82EC-79CDCAA0DB6C")]
     public interface MailItem
     {
         Attachments Attachments { get; }
@@ -65,6 +70,7 @@ namespace Microsoft.Office.Interop.Outlook
         void SaveAs(string Path, object Type);
     }
 
+    [ComImport, Guid("315FA55A-E2E6-4F62-91A3-3A1E8CBCFBEA")]
     public interface ContactItem
     {
         Application Application { get; }
@@ -130,5 +136,20 @@ namespace Microsoft.Office.Interop.Outlook
         Recipient CreateRecipient(string RecipientName);
         Recipient GetRecipientFromID(string EntryID);
         MAPIFolder GetDefaultFolder(OlDefaultFolders FolderType);
+    }
+
+    [ComImport, Guid("38F7CF2C-1DD5-4427-9696-8ECF25C49903")]
+    public class ApplicationClass
+    {
+    }
+
+    [ComImport, Guid("8FDCA0AB-5C1D-4DDB-AA52-8AD79AB72063")]
+    public class MailItemClass
+    {
+    }
+
+    [ComImport, Guid("D3F12C06-4E0A-43BD-A55B-E46A73B2F98B")]
+    public class ContactItemClass
+    {
     }
 }

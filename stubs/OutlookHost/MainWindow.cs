@@ -23,7 +23,11 @@ namespace OutlookHost
 
         static MainWindow()
         {
-            Application.ThreadException += (s, e) => Program.Log("unhandled in the UI thread", e.Exception);
+            Application.ThreadException += (s, e) =>
+            {
+                Program.Log("unhandled in the UI thread", e.Exception);
+                MouseCapture.Release();
+            };
         }
 
         public MainWindow(Mailbox mailbox)
@@ -99,8 +103,9 @@ namespace OutlookHost
                 return;
             }
             Array custom = new object[0];
-            // No COMAddIn object in the stand-in: the add-in only keeps what it is given.
-            Program.Guard("OnConnection", () => addIn.OnConnection(app, ext_ConnectMode.ext_cm_Startup, null, ref custom));
+            // No COMAddIn object in the stand-in: the add-in only keeps what it is given. The
+            // application is handed over as a COM object, as Outlook's; the add-in releases it at shutdown.
+            Program.Guard("OnConnection", () => addIn.OnConnection(ComObjects.Wrap(app), ext_ConnectMode.ext_cm_Startup, null, ref custom));
             var consumer = addIn as Office.ICustomTaskPaneConsumer;
             if (consumer != null)
             {

@@ -89,12 +89,12 @@ namespace OutlookHost
         }
     }
 
-    /// <summary>1-based, as Outlook's collections.</summary>
+    /// <summary>1-based, as Outlook's collections; an item is handed out as a COM object, as Outlook's.</summary>
     public class SelectionList : Outlook.Selection
     {
         public readonly List<object> Items = new List<object>();
         public int Count => Items.Count;
-        public object this[object Index] => Items[(int)Index - 1];
+        public object this[object Index] => ComObjects.Wrap(Items[(int)Index - 1]);
         public IEnumerator GetEnumerator() => Items.GetEnumerator();
     }
 }

@@ -26,7 +26,11 @@ namespace WordHost
 
         static WordApplication()
         {
-            System.Windows.Forms.Application.ThreadException += (s, e) => Program.Log("unhandled in the UI thread", e.Exception);
+            System.Windows.Forms.Application.ThreadException += (s, e) =>
+            {
+                Program.Log("unhandled in the UI thread", e.Exception);
+                MouseCapture.Release();
+            };
         }
 
         public object AddIn { get; private set; }
