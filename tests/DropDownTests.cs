@@ -64,9 +64,9 @@ namespace Welmedex.Tests
         // ------------------------------------------------------------------ helpers
 
         /// <summary>Shows a mail from name/address on the bar and waits for the bar's search.</summary>
-        private void ShowMail(string name, string address, params string[] attachments)
+        private void ShowMail(string name, string address)
         {
-            Bar.DisplayMessage("Hello", address, name, attachments.ToList(), false, "me@firm.example", "Mail text " + Unique);
+            Bar.DisplayMessage("Hello", address, name, new List<string>(), false, "me@firm.example", "Mail text " + Unique);
             var worker = (BackgroundWorker)typeof(TopBar).GetField("bgw_RunSearch", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(bar);
             Assert.True(WaitFor(() => !worker.IsBusy));
             Application.DoEvents();
