@@ -123,10 +123,12 @@ namespace Welmedex.Tests
             Assert.True(WaitFor(() => Idle(window) && Text(window, "respane1disp1") == "John Smith"));
         }
 
-        [Fact]
-        public void TheDocumentIsAttachedToTheTopMatch()
+        [Theory]
+        [InlineData("letter.txt", ".txt")]
+        [InlineData("letter", "")]
+        public void TheDocumentIsAttachedToTheTopMatch(string name, string type)
         {
-            var window = OpenLoggedIn("letter.txt");
+            var window = OpenLoggedIn(name);
             Search(window, "John Smith");
             Assert.True(WaitFor(() => Idle(window) && CoreSettings.TopId != ""));
             var bar = Bar(window);
@@ -136,7 +138,7 @@ namespace Welmedex.Tests
             menu.Items.Cast<ToolStripItem>().Single(i => i.Text == "Word File").PerformClick();
 
             Assert.True(WaitFor(() => Idle(window)));
-            var file = Read("candidatefiles", CoreSettings.TopId).Single(f => (string)f["Title"] == "letter");
+            var file = Read("candidatefiles", CoreSettings.TopId).Single(f => (string)f["Title"] == "letter" && (string)f["FileType"] == type);
             Assert.Equal(File.ReadAllBytes(window.FullName), Server.Store.FileBytes((string)file["Id"]));
         }
 

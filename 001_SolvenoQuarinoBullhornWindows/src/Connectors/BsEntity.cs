@@ -203,7 +203,7 @@ namespace Solveno.Quarino.Bullhorn.Windows.Connectors
             System.IO.FileInfo info = new System.IO.FileInfo(filelocation);
             // Replace removes every occurrence of the extension text in the name. For example,
             // "a.doc.doc" gives "a".
-            string fname = info.Name.Replace(info.Extension, "");
+            string fname = info.Extension.Length > 0 ? info.Name.Replace(info.Extension, "") : info.Name;
             // The extension keeps its leading dot, for example ".pdf". A file with no extension
             // sends an empty string.
             fields.Add(GenerateEntityField("fileType", (info.Extension ?? "").ToLower(), "", true, ""));
