@@ -408,7 +408,7 @@ namespace Solveno.Quarino.Bullhorn.Windows.Connectors
                 dirPath = Path.Combine(dataFolderPath, folderName);
                 if (dirPath.StartsWith(@"\\"))
                 {
-                    dirPath = @"C:\temp\";
+                    dirPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), folderName);
                 }
                 var di = new DirectoryInfo(dirPath);
                 try

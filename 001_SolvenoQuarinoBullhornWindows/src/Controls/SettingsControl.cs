@@ -196,11 +196,11 @@ namespace Solveno.Quarino.Bullhorn.Windows.Controls
             {
                 path = Path.Combine(folder, folderx);
 
-                // When AppData resolves to a network share, the local C:\temp\ folder is used
-                // instead.
+                // When AppData resolves to a network share, the same folder under the local
+                // application data is used instead.
                 if (path.StartsWith(@"\\"))
                 {
-                    path = @"C:\temp\";
+                    path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), folderx);
                 }
 
                 var directory = new DirectoryInfo(path);

@@ -177,11 +177,11 @@ namespace IxroRel
             {
                 folderPath = Path.Combine(roamingAppDataPath, folderName);
 
-                // When roaming AppData resolves to a UNC path (starting "\\"), the fixed local
-                // folder is used instead. All users of the machine then share it.
+                // When roaming AppData resolves to a UNC path (starting "\\"), the same folder
+                // under the local application data is used instead.
                 if (folderPath.StartsWith(@"\\"))
                 {
-                    folderPath = @"C:\temp\";
+                    folderPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), folderName);
                 }
 
                 DirectoryInfo di = new DirectoryInfo(folderPath);
