@@ -414,6 +414,10 @@ namespace Solveno.Quarino.Bullhorn.Windows.Controls
 
         private void RunCandidateSearch(int amountOnPage)
         {
+            if (bgwCandidate.IsBusy)
+            {
+                return;
+            }
             resultControl1.RenderLoading();
 
             object[] args = new object[] { CoreSettings.CurrentSearchTerm, amountOnPage};
