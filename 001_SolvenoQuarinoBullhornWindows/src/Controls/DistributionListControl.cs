@@ -115,6 +115,7 @@ namespace Solveno.Quarino.Bullhorn.Windows.Controls
                     if (chk.Checked)
                     {
                         numSelected += 1;
+                        fields = new List<JObject>();
 
                         if (EntityType.ToLower() == "company")
                         {
@@ -137,14 +138,14 @@ namespace Solveno.Quarino.Bullhorn.Windows.Controls
                             CheckFormLoggedOut();
                             return;
                         }
-                        if (buJson != null && isfailed == false)
+                        if (buJson != null && isfailed == false && (isSaved || numSelected == 1))
                         {
                             isSaved = true;
                         }
                         else
                         {
-                            // Each add overwrites isSaved, so the message after the loop reflects
-                            // only the last list sent.
+                            // A failure on any list leaves isSaved false, so the message after the
+                            // loop reports it.
                             isSaved = false;
                         }
                     }
