@@ -163,6 +163,7 @@ public partial class DocumentControl : UserControl
             cbDocument.Enabled = false;
             chkPrimary.Enabled = false;
             bt_Save.Enabled = false;
+            bt_TopSave.Enabled = false;
             labelV11.Text = "Cannot add document when an Outlook contact is selected,";
             labelV12.Text = "please select an email and refresh the Welmedex window";
         }
@@ -173,6 +174,7 @@ public partial class DocumentControl : UserControl
             cbDocument.Enabled = true;
             chkPrimary.Enabled = true;
             bt_Save.Enabled = true;
+            bt_TopSave.Enabled = true;
             labelV11.Text = "Add the currently selected email or one of its attachments,";
             labelV12.Text = "as a file or add the email text as a note";
         }
