@@ -218,6 +218,7 @@ namespace Solveno.Quarino.Bullhorn.Windows.Controls
             this.dtp_Picker.Name = "dtp_Picker";
             this.dtp_Picker.Size = new System.Drawing.Size(204, 20);
             this.dtp_Picker.TabIndex = 1;
+            this.dtp_Picker.Validated += new System.EventHandler(this.lbValue_Validated);
             // 
             // EditDateTimePicker
             // 
