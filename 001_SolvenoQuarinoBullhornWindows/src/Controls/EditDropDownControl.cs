@@ -130,15 +130,12 @@ namespace Solveno.Quarino.Bullhorn.Windows.Controls
             this.InitializeComponent();
             this.Line =crLine ;
 
-            if (this.DeDupeRecord)
-            {
-                this.cb_DropDown.Validated +=new EventHandler(cb_DropDown_Validated);
-            }
+            this.cb_DropDown.Validated +=new EventHandler(cb_DropDown_Validated);
         }
 
         private void cb_DropDown_Validated(object sender, EventArgs e)
         {
-            if (this.DeDupeFired != null)
+            if (this.DeDupeRecord && this.DeDupeFired != null)
             {
                 this.DeDupeFired(sender, e);
             }

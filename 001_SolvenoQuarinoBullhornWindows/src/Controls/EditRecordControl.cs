@@ -107,7 +107,7 @@ namespace Solveno.Quarino.Bullhorn.Windows.Controls
                     date.DeDupeFired += Field_DeDupeFired;
                     return date;
                 case "Lookup":
-                    var drop = new EditDropDownControl(line) { EditMode = edit };
+                    var drop = new EditDropDownControl(line) { EditMode = edit, DeDupeRecord = line.DeDupeRecord };
                     drop.RenderLine();
                     drop.DeDupeFired += Field_DeDupeFired;
                     return drop;
