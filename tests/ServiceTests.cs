@@ -35,6 +35,12 @@ namespace Welmedex.Tests
 
             Assert.Equal("Username or Password incorrect", Find<Control>(page, "lbErrorMessage").Text);
             Assert.False(Find<Control>(page, "licRequiredPanel").Visible);
+
+            // After the reset-password view and Back, a failed log-in still shows its error.
+            Click(Find<Control>(page, "lbForgot"));
+            Click(Find<Control>(page, "lbBack"));
+            Click(Find<Control>(page, "btLogin"));
+            Assert.True(Find<Control>(page, "lbErrorMessage").Visible);
             form.Close();
         }
 

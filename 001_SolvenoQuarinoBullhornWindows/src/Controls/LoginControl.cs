@@ -81,7 +81,7 @@ namespace Solveno.Quarino.Bullhorn.Windows.Controls
                     else
                     {
                         // LicenceRequired hides lbErrorMessage, so the text set next stays hidden
-                        // until RunReclaim shows the label.
+                        // until RunReclaim or Back shows the label.
                         if (licExpired) LicenceRequired();
 
                         lbErrorMessage.Text = message;
@@ -176,6 +176,7 @@ namespace Solveno.Quarino.Bullhorn.Windows.Controls
         private void lbBack_Click(object sender, EventArgs e)
         {
             Reset();
+            lbErrorMessage.Visible = true;
         }
 
         /// <summary>
