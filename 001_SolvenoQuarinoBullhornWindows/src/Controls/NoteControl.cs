@@ -155,7 +155,7 @@ namespace Solveno.Quarino.Bullhorn.Windows.Controls
                 // (e.g. "CompanyAddNote") and no userID is sent.
                 if (EntityType.ToLower() == "company")
                 {
-                    if (cboContact.SelectedItem.GetType() == typeof(ComboboxItem))
+                    if (cboContact.SelectedItem != null && cboContact.SelectedItem.GetType() == typeof(ComboboxItem))
                     {
                         data.Add(BsEntity.GenerateEntityField("userID", ((ComboboxItem)cboContact.SelectedItem).Value?.ToString() ?? "", "", true));
                         fieldName = "Contact";
