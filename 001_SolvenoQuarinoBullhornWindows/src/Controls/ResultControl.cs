@@ -42,7 +42,7 @@ namespace Solveno.Quarino.Bullhorn.Windows.Controls
             // Suspend layout so the panel lays out once at ResumeLayout instead of after every
             // added row.
             stackPanel1.SuspendLayout();
-            stackPanel1.Controls.Clear();
+            ClearResults();
             //candidate
 
             if (candidateCount > 0)
@@ -185,7 +185,7 @@ namespace Solveno.Quarino.Bullhorn.Windows.Controls
         public void RenderResults(List<PageInformation> srList, bool renderButton = true, bool scroll = false)
         {
             stackPanel1.SuspendLayout();
-            stackPanel1.Controls.Clear();
+            ClearResults();
             foreach (PageInformation sr in srList)
             {
                 LineControl rc = new LineControl(sr);
@@ -272,21 +272,37 @@ namespace Solveno.Quarino.Bullhorn.Windows.Controls
             }
         }
 
+        /// <summary>
+        /// Empties the panel and disposes what it held, all but the designer's loader image.
+        /// </summary>
+        private void ClearResults()
+        {
+            for (int i = stackPanel1.Controls.Count - 1; i >= 0; i--)
+            {
+                Control old = stackPanel1.Controls[i];
+                stackPanel1.Controls.RemoveAt(i);
+                if (old != pictureBox1)
+                {
+                    old.Dispose();
+                }
+            }
+        }
+
         internal void RenderLoading()
         {
-            stackPanel1.Controls.Clear();
+            ClearResults();
             HeadingLabel search = new HeadingLabel();
             search.Text = "Searching...";
             search.Width = (stackPanel1.Width - 25);
             stackPanel1.Controls.Add(search);
-            // Clear only detaches controls without disposing them, so the designer's loader image
-            // can be added again below the heading.
+            // ClearResults keeps the designer's loader image, so it can be added again below the
+            // heading.
             stackPanel1.Controls.Add(pictureBox1);
         }
 
         internal void NoResultsFound()
         {
-            stackPanel1.Controls.Clear();
+            ClearResults();
             SearchErrorLabel sel = new SearchErrorLabel();
             sel.Text = "Bullhorn found no search results."+Environment.NewLine+Environment.NewLine;
             sel.Text += "Please search again or use add(+) buttons to create a new record.";
@@ -300,7 +316,7 @@ namespace Solveno.Quarino.Bullhorn.Windows.Controls
 
         internal void ConnectionError()
         {
-            stackPanel1.Controls.Clear();
+            ClearResults();
             SearchErrorLabel sel = new SearchErrorLabel();
             sel.Text = "Connection Error";
             sel.Width = (stackPanel1.Width - 25);
@@ -309,7 +325,7 @@ namespace Solveno.Quarino.Bullhorn.Windows.Controls
         }
         internal void TypeError()
         {
-            stackPanel1.Controls.Clear();
+            ClearResults();
             SearchErrorLabel sel = new SearchErrorLabel();
             sel.Text = "Result type Error";
             sel.Width = (stackPanel1.Width - 25);
