@@ -58,6 +58,10 @@ namespace Solveno.Quarino.Bullhorn.Windows.Controls
 
         private void buttonV22_Click(object sender, EventArgs e)
         {
+            if (bgw_RefreshSettings.IsBusy)
+            {
+                return;
+            }
             pictureBox1.Visible = true;
             lbMessage.Text = "";
             // BackgroundWorker allows one run at a time. RunWorkerAsync throws
@@ -126,8 +130,14 @@ namespace Solveno.Quarino.Bullhorn.Windows.Controls
         private void bgw_RefreshSettings_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // A true result means the layout manager was updated, and that path switches the
-            // add-in to the logged-out state instead. Only the false path hides the loader and
-            // shows the message.
+            // add-in to the logged-out state instead. Only the false path and a failed fetch hide
+            // the loader and show a message.
+            if (e.Error != null)
+            {
+                pictureBox1.Visible = false;
+                lbMessage.Text = e.Error.Message;
+                return;
+            }
             if ((bool) e.Result)
 
             {
