@@ -119,6 +119,7 @@ namespace Solveno.Quarino.Bullhorn.Windows.Controls
                     if (check.Checked)
                     {
                         count++;
+                        fieldList = new List<JObject>();
                         switch (this.EntityType.ToLower())
                         {
                             case "company":
@@ -141,8 +142,8 @@ namespace Solveno.Quarino.Bullhorn.Windows.Controls
                         // "AddCandidateToShortlist". Only the switch above lowercases it.
                         var resultObject = BsEntity.AddEntity("Add" + this.EntityType + "ToShortlist", fieldList, ref errorFound, ref kickOut);
 
-                        // Each ticked box overwrites errored, so the outcome of the last call
-                        // alone decides between going back and showing the save error.
+                        // Once any call fails, errored stays false, so a single failure shows
+                        // the save error instead of going back.
                         if (errorFound)
                         {
                             // errorFound is handled as an expired login, which resets the shared
@@ -152,7 +153,7 @@ namespace Solveno.Quarino.Bullhorn.Windows.Controls
                         }
                         else if (resultObject != null && !kickOut)
                         {
-                            errored = true;
+                            errored = count == 1 || errored;
                         }
                         else
                         {
@@ -291,7 +292,7 @@ namespace Solveno.Quarino.Bullhorn.Windows.Controls
 
             var resultObject = BsEntity.SelectEntity("companyContacts2", fieldList, ref errorFound, ref kickOut);
 
-            e.Result = new object[] { resultObject, errorFound };
+            e.Result = new object[] { resultObject, errorFound, kickOut };
         }
 
         private void bgwContacts_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
