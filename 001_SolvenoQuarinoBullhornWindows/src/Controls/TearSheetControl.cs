@@ -236,6 +236,7 @@ namespace Solveno.Quarino.Bullhorn.Windows.Controls
                     if (cb.Checked)
                     {
                         checkedboxes++;
+                        args.Clear();
                         switch (EntityType.ToLower())
                         {
                             case "company":
@@ -262,7 +263,7 @@ namespace Solveno.Quarino.Bullhorn.Windows.Controls
                         }
                         else if (jsonResults != null && !error)
                         {
-                            success = true;
+                            success = checkedboxes == 1 || success;
                         }
                         else
                         {
