@@ -103,7 +103,6 @@ namespace Solveno.Quarino.Bullhorn.Windows.Controls
             this.txt_search.TabIndex = 0;
             this.txt_search.Text = "Search Bullhorn...";
             this.txt_search.WordWrap = false;
-            this.txt_search.Click += new System.EventHandler(this.bt_Search_Click);
             this.txt_search.Enter += new System.EventHandler(this.txt_search_Enter);
             this.txt_search.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txt_search_KeyUp);
             this.txt_search.Leave += new System.EventHandler(this.txt_search_Leave);
