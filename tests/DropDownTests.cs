@@ -167,6 +167,23 @@ namespace Welmedex.Tests
         }
 
         [Fact]
+        public void TheSearchBoxSearchesOnlyForATermTypedWhenAskedTo()
+        {
+            Welcome first = OpenFromBar<Welcome>("bt_WelmedexMain");
+            var box = Find<header>(DropDown, "header1").txt_search;
+
+            box.Text = "Northwind";
+            Click(box);
+            Application.DoEvents();
+            Assert.Same(first, Page);
+
+            box.Text = "Search Bullhorn...";
+            Click(Find<Control>(DropDown, "bt_Search"));
+            Application.DoEvents();
+            Assert.Same(first, Page);
+        }
+
+        [Fact]
         public void ACompanyListsItsContactsAndOpensOne()
         {
             Company company = OpenRecord<Company>("Acme Widgets Ltd");

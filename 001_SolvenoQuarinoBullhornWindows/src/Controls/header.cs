@@ -21,7 +21,7 @@ namespace Solveno.Quarino.Bullhorn.Windows.Controls
             BackColor = Color.FromArgb(45, 63, 80);
 
             // These placeholder strings must match the ones checked in txt_search_Enter and
-            // restored in txt_search_Leave.
+            // RunSearch and restored in txt_search_Leave.
             if (CoreSettings.DatabaseTypeId == (int)DatabaseType.Culuruware)
             {
                 txt_search.Text = "Search Profile...";
@@ -43,13 +43,13 @@ namespace Solveno.Quarino.Bullhorn.Windows.Controls
         }
 
         /// <summary>
-        /// Searches only when the trimmed text is longer than one character; blank or
-        /// single-character input does nothing.
+        /// Searches only when the trimmed text is longer than one character and is not the
+        /// placeholder; blank or single-character input does nothing.
         /// </summary>
         private void RunSearch()
         {
             // Call PageMove
-            if (txt_search.Text.Trim().Length > 1)
+            if (txt_search.Text.Trim().Length > 1 && txt_search.Text != "Search Bullhorn..." && txt_search.Text != "Search Profile...")
             {
                 // Handlers receive the search through sender as a PageInformation, while the
                 // EventArgs carry nothing.
