@@ -75,6 +75,22 @@ namespace Welmedex.Tests
         }
 
         [Fact]
+        public void AMailSelectedWhileASearchRunsIsSearchedOnceItEnds()
+        {
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            TopBar bar = NewBar(out Form form);
+
+            bar.DisplayMessage("Hello", "sarah.connor@acme.example", "Sarah Connor", new List<string>(), false, "me@firm.example", "Hello");
+            bar.DisplayMessage("Hello", "priya.patel@mail.example", "Priya Patel", new List<string>(), false, "me@firm.example", "Hello");
+
+            Assert.True(WaitFor(() => Find<Control>(bar, "respane1disp1").Text == "Priya Patel"), Find<Control>(bar, "respane1disp1").Text);
+            WaitForSearch(bar);
+            Assert.Equal("Priya Patel|priya.patel@mail.example", CoreSettings.CurrentSearchTerm);
+            Assert.Equal("Priya Patel", Find<Control>(bar, "respane1disp1").Text);
+            form.Close();
+        }
+
+        [Fact]
         public void AContactIsSearchedByNameAndAddressElseAddressElseCompany()
         {
             TopBar bar = NewBar(out Form form);

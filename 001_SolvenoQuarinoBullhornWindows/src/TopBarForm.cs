@@ -39,6 +39,8 @@ namespace Solveno.Quarino.Bullhorn.Windows
         private Point location = Point.Empty;
         private Point locationMain = Point.Empty;
         private Boolean multiResultBar = false;
+        private string pendingSearchTerm = null;
+        private List<string> pendingAttachments = null;
 
         Microsoft.Office.Interop.Outlook.Application outlookApplication;
 
@@ -635,7 +637,7 @@ namespace Solveno.Quarino.Bullhorn.Windows
 
         /// <summary>
         /// Clears the stored top match and shows the loading state, then starts the search worker.
-        /// If a search is still running, the new term is not sent.
+        /// If a search is still running, the new term is kept and sent when that search finishes.
         /// </summary>
         private void RunSearch(string emailAddress, List<string> attachments)
         {
@@ -660,6 +662,11 @@ namespace Solveno.Quarino.Bullhorn.Windows
                 CoreSettings.AttachmentsContextMenu = attachments;
 
                 bgw_RunSearch.RunWorkerAsync(args);
+            }
+            else
+            {
+                pendingSearchTerm = emailAddress;
+                pendingAttachments = attachments;
             }
         }
 
@@ -691,6 +698,16 @@ namespace Solveno.Quarino.Bullhorn.Windows
         /// </summary>
         private void bgw_RunSearch_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            if (pendingSearchTerm != null)
+            {
+                string nextTerm = pendingSearchTerm;
+                pendingSearchTerm = null;
+                if (CoreSettings.LoggedIn)
+                {
+                    RunSearch(nextTerm, pendingAttachments);
+                    return;
+                }
+            }
             if (!e.Cancelled && !(e.Error != null))
             {
                 if (!this.Disposing || !this.IsDisposed)
