@@ -162,9 +162,13 @@ namespace Solveno.Quarino.Bullhorn.Windows
                                 // "Acme|x" gives "Acme".
                                 intPos = strDisplay.IndexOf("|");
 
-                                if (intPos > 0)
+                                if (intPos >= 0)
                                 {
                                     strDisplay2 = strDisplay.Substring(0, intPos);
+                                }
+                                else
+                                {
+                                    strDisplay2 = strDisplay;
                                 }
 
                                 // The company goes first. Display3 "Leeds" plus "Acme|x" gives
