@@ -75,7 +75,7 @@ namespace Welmedex.Tests
             bool closedItself = OpenSignIn(page, "bt_LoginSSO", sso =>
             {
                 Uri source = Find<WebView2>(sso, "wbOauth").Source;
-                if (loaded == null && source != null && source.AbsoluteUri.Contains("/bullhorn/default.aspx"))
+                if (loaded == null && source != null && source.AbsoluteUri.IndexOf("/bullhorn/default.aspx", StringComparison.OrdinalIgnoreCase) >= 0)
                 {
                     loaded = DateTime.Now;
                 }

@@ -99,9 +99,9 @@ namespace Solveno.Quarino.Bullhorn.Windows
         }
         private async void CoreWebView2_DOMContentLoaded(object sender, Microsoft.Web.WebView2.Core.CoreWebView2DOMContentLoadedEventArgs e)
         {
-            // The comparison is case-sensitive, so the page path must arrive as lowercase
+            // The comparison ignores case, so the page path may arrive as "Default.aspx" or
             // "default.aspx".
-            if ( wbSSOLogin.Source.AbsoluteUri.Contains("https://console.crmconnect.example/bullhorn/default.aspx"))
+            if ( wbSSOLogin.Source.AbsoluteUri.IndexOf("https://console.crmconnect.example/bullhorn/default.aspx", StringComparison.OrdinalIgnoreCase) >= 0)
             {
                 // ExecuteScriptAsync returns the HTML as a JSON string literal, so quotes arrive
                 // as \" and the attribute pattern only matches after Regex.Unescape.
@@ -210,7 +210,7 @@ namespace Solveno.Quarino.Bullhorn.Windows
 
         private async void CoreWebView2_DOMContentLoaded1(object sender, Microsoft.Web.WebView2.Core.CoreWebView2DOMContentLoadedEventArgs e)
         {
-            if (wbOauth.Source.AbsoluteUri.Contains("https://console.crmconnect.example/bullhorn/default.aspx"))
+            if (wbOauth.Source.AbsoluteUri.IndexOf("https://console.crmconnect.example/bullhorn/default.aspx", StringComparison.OrdinalIgnoreCase) >= 0)
             {
                 var data = await this.wbOauth.CoreWebView2.ExecuteScriptAsync("document.body.outerHTML");
                 ProcessLoginHtml(data);
