@@ -60,6 +60,7 @@ namespace Solveno.Quarino.StdWindowControls
             this.LinkColor = Color.FromArgb(85, 174, 219);
             Font labelfont = new Font("Arial", 9f, FontStyle.Underline);
             this.Cursor = Cursors.Hand;
+            base.OnMouseEnter(e);
         }
 
         protected override void OnMouseLeave(EventArgs e)
@@ -70,6 +71,7 @@ namespace Solveno.Quarino.StdWindowControls
             this.LinkColor = Color.FromArgb(40, 138, 187);
             Font labelfont = new Font("Arial", 9f);
             this.Cursor = Cursors.Default;
+            base.OnMouseLeave(e);
         }
     }
 
