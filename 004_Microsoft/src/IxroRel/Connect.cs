@@ -32,7 +32,7 @@ namespace IxroRel
         private Outlook.Application app;
         private Outlook.Explorer currentExplorer;
         private static bool eventSetup = false;
-        private static bool eventSetupFirstRun;
+        private bool eventSetupFirstRun;
         private DateTime dt = DateTime.Now;
         
         public Connect()
@@ -383,7 +383,7 @@ namespace IxroRel
         }
         /// <summary>
         /// Hooks the active explorer's selection and folder events and new explorers, once until
-        /// RemoveEvents; the timer's tick is hooked on the first run only.
+        /// RemoveEvents; this add-in's timer gets its tick on the first run only.
         /// </summary>
         private void SetupEvents()
         {
