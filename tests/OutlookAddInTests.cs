@@ -246,9 +246,9 @@ namespace Welmedex.Tests
         }
 
         [Fact]
-        public void ASelectionWithinHalfASecondOfTheLastRefreshIsDropped()
+        public void ASelectionWithinHalfASecondOfTheLastRefreshIsPutOff()
         {
-            var mails = new[] { Mail("Sarah Connor", "sarah.connor@acme.example"), Mail("Peter Baker", "peter.baker@acme.example"), Mail("Diana Walsh", "diana.walsh@northwind.example") };
+            var mails = new[] { Mail("Sarah Connor", "sarah.connor@acme.example"), Mail("Peter Baker", "peter.baker@acme.example") };
             StartLoggedIn(new Mailbox { Inbox = mails.ToList() });
             host.SelectItem(0);
 
@@ -256,9 +256,8 @@ namespace Welmedex.Tests
             host.SelectItem(1);
             Assert.StartsWith("Sarah Connor|", CoreSettings.CurrentSearchTerm);
 
-            WaitFor(() => false, 600);
-            host.SelectItem(2);
-            Assert.StartsWith("Diana Walsh|", CoreSettings.CurrentSearchTerm);
+            Assert.True(WaitFor(() => CoreSettings.CurrentSearchTerm.StartsWith("Peter Baker|"), 2000));
+            Assert.True(WaitFor(() => Idle() && Text("respane1disp1") == "Peter Baker"));
         }
 
         private static Mail Mail(string senderName, string senderAddress, string body = "Hello Alex")
@@ -283,14 +282,16 @@ namespace Welmedex.Tests
 
         /// <summary>
         /// The service refuses every licence, so the bar is put into its logged-in state as after
-        /// an accepted check. The add-in's first refresh follows at once; the wait lets its
-        /// half-second window pass.
+        /// an accepted check. The add-in's first refresh follows on its timer, put off until half
+        /// a second after its start; the wait lets it run and its half-second window pass.
         /// </summary>
         private void StartLoggedIn(Mailbox mailbox)
         {
             Start(mailbox);
             LogIn();
             Invoke(Bar, "SetupLoggedInState");
+            var timer = (Timer)Field(Field(host, "addIn"), "timer1");
+            WaitFor(() => !timer.Enabled);
             WaitFor(() => false, 700);
         }
 

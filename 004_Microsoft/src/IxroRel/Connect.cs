@@ -456,7 +456,8 @@ namespace IxroRel
                 try
                 {
 
-                    // Refreshes closer than 500 ms after the last completed one are dropped. dt is
+                    // Refreshes closer than 500 ms after the last completed one are put off by
+                    // re-arming the timer. dt is
                     // only updated at the end of a refresh that ran, so a burst of events yields
                     // one refresh per half-second window.
                     if((DateTime.Now - dt).TotalMilliseconds > 500)
@@ -789,6 +790,10 @@ namespace IxroRel
 
                 dt = DateTime.Now;
             }
+                    else
+                    {
+                        timer1.Enabled = true;
+                    }
                 }
                 catch (Exception ex)
                 {
