@@ -223,28 +223,31 @@ namespace Welmedex.Tests
         }
 
         [Theory]
-        [InlineData("Liam O'Brien", "liam.obrien@mail.example", "innerButton5", "TearsheetList", "Hot Candidates", "103")]
-        [InlineData("Peter Baker", "peter.baker@acme.example", "innerButton6", "DistributionList", "Event Invitations", "202")]
-        public void ARecordIsAddedToATearsheetOrADistributionList(string name, string address, string button, string lists, string list, string id)
+        [InlineData("Liam O'Brien", "liam.obrien@mail.example", "innerButton5", "TearsheetList", "Hot Candidates", "Developers - Berlin", "103")]
+        [InlineData("Peter Baker", "peter.baker@acme.example", "innerButton6", "DistributionList", "Event Invitations", "Client Newsletter", "202")]
+        public void ARecordIsAddedToEachTearsheetOrDistributionListTicked(string name, string address, string button, string lists, string first, string second, string id)
         {
             Control record = OpenRecord<UserControl>(name, address);
-            TickAndSave(Go<UserControl>(record, button), "bt_Save", list);
+            TickAndSave(Go<UserControl>(record, button), "bt_Save", first, second);
 
             Assert.True(WaitFor(() => Page?.GetType() == record.GetType()), Page?.GetType().Name);
-            Assert.Contains(id, Rows(lists, "searchString", "%").Single(l => (string)l["Name"] == list)["Members"].Select(m => (string)m));
+            foreach (string list in new[] { first, second })
+            {
+                Assert.Contains(id, Rows(lists, "searchString", "%").Single(l => (string)l["Name"] == list)["Members"].Select(m => (string)m));
+            }
         }
 
         [Fact]
-        public void ACandidateIsShortlistedForAJob()
+        public void ACandidateIsShortlistedForEachJobTicked()
         {
             Candidate candidate = OpenRecord<Candidate>("Liam O'Brien", "liam.obrien@mail.example");
             ShortlistControl page = Go<ShortlistControl>(candidate, "jobAdd");
             var statuses = Find<ComboBox>(page, "cboContact");
             statuses.SelectedIndex = statuses.FindStringExact("Interview");
-            TickAndSave(page, "bt_Save", "Data Analyst (Northwind Trading)");
+            TickAndSave(page, "bt_Save", "Data Analyst (Northwind Trading)", "Senior C# Developer (Acme Widgets Ltd)");
 
             Wait<Candidate>();
-            Assert.Equal("1", (string)Rows("candidateactivitywidget", "userID", "103").Single()["SendOuts"]);
+            Assert.Equal("2", (string)Rows("candidateactivitywidget", "userID", "103").Single()["SendOuts"]);
         }
 
         [Fact]

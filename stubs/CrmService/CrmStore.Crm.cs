@@ -766,69 +766,38 @@ namespace CrmService
             return new JObject { ["Success"] = "true", ["Id"] = Id(note) };
         }
 
-        /// <summary>
-        /// Adds each memberId/listId pair. The client sends the earlier pairs again with each
-        /// ticked list, so adding is idempotent.
-        /// </summary>
+        /// <summary>Adds memberId to the list listId.</summary>
         JObject AddListMembers(List<JObject> lists, string kind, FieldList f)
         {
-            List<string> members = f.All("memberId").Select(m => m.Trim()).ToList();
-            List<string> listIds = f.All("listId").Select(l => l.Trim()).ToList();
-            if (listIds.Count == 0 || listIds.Any(l => l.Length == 0)) return Err("listId is missing");
-            if (members.Count == 0 || members.Any(m => m.Length == 0)) return Err("memberId is missing");
+            string listId = f.FirstOf("listId");
+            string member = f.FirstOf("memberId");
+            if (listId == null) return Err("listId is missing");
+            if (member == null) return Err("memberId is missing");
+            JObject list = lists.FirstOrDefault(l => Id(l) == listId);
+            if (list == null) return Err("Unknown " + kind + " id: " + listId);
+            if (FindAny(member, out _) == null) return Err("Unknown memberId: " + member);
 
-            var pairs = new List<KeyValuePair<JObject, string>>();
-            for (int i = 0; i < listIds.Count; i++)
-            {
-                JObject list = lists.FirstOrDefault(l => Id(l) == listIds[i]);
-                if (list == null) return Err("Unknown " + kind + " id: " + listIds[i]);
-                string member = members[Math.Min(i, members.Count - 1)];
-                if (FindAny(member, out _) == null) return Err("Unknown memberId: " + member);
-                pairs.Add(new KeyValuePair<JObject, string>(list, member));
-            }
+            if (!(list["Members"] is JArray m)) list["Members"] = m = new JArray();
             int added = 0;
-            foreach (var p in pairs)
-            {
-                if (!(p.Key["Members"] is JArray m)) p.Key["Members"] = m = new JArray();
-                if (!m.Any(x => Json.Text(x) == p.Value)) { m.Add(p.Value); added++; }
-            }
+            if (!m.Any(x => Json.Text(x) == member)) { m.Add(member); added++; }
             return new JObject { ["Success"] = "true", ["Added"] = added };
         }
 
         JObject AddToShortlist(string type, FieldList f)
         {
-            List<string> jobIds = f.All("jobOrderId").Select(j => j.Trim()).ToList();
-            List<string> statuses = f.All("jobStatus");
-            List<string> candidates = f.All("candidateId");
-            List<string> users = f.All("userID");
-            if (jobIds.Count == 0 || jobIds.Any(j => j.Length == 0)) return Err("jobOrderId is missing");
+            string jobId = f.FirstOf("jobOrderId");
+            if (jobId == null) return Err("jobOrderId is missing");
+            if (!jobs.Any(j => Id(j) == jobId)) return Err("Unknown jobOrderId: " + jobId);
+            string member = f.FirstOf("candidateId", "userID");
+            if (member == null) return Err("candidateId is missing");
+            if (FindAny(member, out _) == null) return Err("Unknown candidateId: " + member);
+            string status = f.FirstOf("jobStatus");
+            if (status == null) return Err("jobStatus is missing");
 
-            var adds = new List<JObject>();
-            for (int i = 0; i < jobIds.Count; i++)
-            {
-                if (!jobs.Any(j => Id(j) == jobIds[i])) return Err("Unknown jobOrderId: " + jobIds[i]);
-                string member = Pick(candidates, i) ?? Pick(users, i);
-                if (member == null) return Err("candidateId is missing");
-                if (FindAny(member, out _) == null) return Err("Unknown candidateId: " + member);
-                string status = Pick(statuses, i);
-                if (status == null) return Err("jobStatus is missing");
-                adds.Add(new JObject { ["JobId"] = jobIds[i], ["MemberId"] = member, ["Status"] = status });
-            }
-            foreach (JObject a in adds)
-            {
-                JObject existing = shortlist.FirstOrDefault(e => Get(e, "JobId") == Get(a, "JobId") && Get(e, "MemberId") == Get(a, "MemberId"));
-                if (existing != null) existing["Status"] = a["Status"];
-                else shortlist.Add(a);
-            }
+            JObject existing = shortlist.FirstOrDefault(e => Get(e, "JobId") == jobId && Get(e, "MemberId") == member);
+            if (existing != null) existing["Status"] = status;
+            else shortlist.Add(new JObject { ["JobId"] = jobId, ["MemberId"] = member, ["Status"] = status });
             return new JObject { ["Success"] = "true" };
-        }
-
-        /// <summary>The i-th non-empty value, else the last one, else null.</summary>
-        static string Pick(List<string> values, int i)
-        {
-            if (values.Count == 0) return null;
-            string v = i < values.Count ? values[i] : values[values.Count - 1];
-            return string.IsNullOrWhiteSpace(v) ? null : v.Trim();
         }
 
         JObject AddFile(string type, FieldList f)
