@@ -92,19 +92,19 @@ namespace Solveno.Quarino.Bullhorn.Windows
             intToAddress = (int)args[1];
 
             bool boolLoginShow = false;
-            bool boolIsBusy = false;
+            bool boolHasError = false;
 
 
             // Runs on the worker thread, so no controls are touched here. The two ref flags report
-            // a needed login and a busy or failed connection.
-            JObject objRet = BsSearch.SearchTerm(strDisplay_, "contact-manual", ref strDisplay, intToAddress, ref boolLoginShow, ref boolIsBusy);
+            // a needed login and an error.
+            JObject objRet = BsSearch.SearchTerm(strDisplay_, "contact-manual", ref strDisplay, intToAddress, ref boolLoginShow, ref boolHasError);
 
             // RunWorkerCompleted reads these by index: [0] the JSON, [1] the login flag, [2] the
-            // busy flag.
+            // error flag.
             object[] retVal = new object[3];
             retVal[0] = objRet;
             retVal[1] = boolLoginShow;
-            retVal[2] = boolIsBusy;
+            retVal[2] = boolHasError;
 
             e.Result = retVal;
         }
@@ -138,7 +138,7 @@ namespace Solveno.Quarino.Bullhorn.Windows
 
                 if (((bool)retVal[2]) == false)
                 {
-                    // Expects the reply to carry d.ResultCounter whenever the busy flag is false.
+                    // Expects the reply to carry d.ResultCounter whenever the error flag is false.
                     if (obResults["d"]["ResultCounter"].ToObject<int>() != 0)
                     {
                         System.Collections.Generic.List<string> arResults = obResults["d"]["Values"].ToObject<System.Collections.Generic.List<string>>();

@@ -137,10 +137,10 @@ namespace Solveno.Quarino.Bullhorn.Windows
                 CoreSettings.WebUserId = new Guid(stdWebServiceControl);
                 CoreSettings.CrmId = new Guid(crmId);
                 CoreSettings.LoggedIn = true;
-                bool isPause = false;
-                BsLogin.GetLayoutManager(ref isPause);
+                bool reAuth = false;
+                BsLogin.GetLayoutManager(ref reAuth);
                 
-                if (!isPause)
+                if (!reAuth)
                 {
                     if (BsLogin.ValidateSession())
                     {

@@ -62,7 +62,7 @@ namespace Solveno.Quarino.Bullhorn.Windows.Controls
 
             Newtonsoft.Json.Linq.JObject result = null;
             bool loggedOut = false;
-            bool nlList = false;
+            bool hasError = false;
 
             // Only "contact" and "candidate", in any case, run a query; any other name leaves
             // result null and nothing is shown.
@@ -72,7 +72,7 @@ namespace Solveno.Quarino.Bullhorn.Windows.Controls
 
                 widgetFields.Add(BsEntity.GenerateEntityField("userID", mainId ?? ""));
 
-                result = BsEntity.SelectEntity("contactactivitywidget", widgetFields, ref loggedOut, ref nlList);
+                result = BsEntity.SelectEntity("contactactivitywidget", widgetFields, ref loggedOut, ref hasError);
             }
             if (entity.ToLower() == "candidate")
             {
@@ -80,12 +80,12 @@ namespace Solveno.Quarino.Bullhorn.Windows.Controls
 
                 widgetFields.Add(BsEntity.GenerateEntityField("userID", mainId ?? ""));
 
-                result = BsEntity.SelectEntity("candidateactivitywidget", widgetFields, ref loggedOut, ref nlList);
+                result = BsEntity.SelectEntity("candidateactivitywidget", widgetFields, ref loggedOut, ref hasError);
 
             }
 
-            // The completed handler reads this array by position: result, loggedOut, nlList.
-            object[] returnData = { result, loggedOut, nlList };
+            // The completed handler reads this array by position: result, loggedOut, hasError.
+            object[] returnData = { result, loggedOut, hasError };
             e.Result = returnData;
         }
 
@@ -100,7 +100,7 @@ namespace Solveno.Quarino.Bullhorn.Windows.Controls
                     {
                         object[] resultObj = (object[])e.Result;
 
-                        // A lost session wins over the empty-list flag and leaves the counts
+                        // A lost session wins over the error flag and leaves the counts
                         // untouched.
                         if ((bool)resultObj[1] == true)
                         {

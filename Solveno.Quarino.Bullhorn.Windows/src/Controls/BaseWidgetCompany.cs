@@ -54,7 +54,7 @@ namespace Solveno.Quarino.Bullhorn.Windows.Controls
             String mainId = Inputs[0].ToString();
             JObject dataCRM = null;
             bool NotLogged = false;
-            bool NotCreate = false;
+            bool HasError = false;
 
             // Any other entity leaves dataCRM null, so the panel is left as it was.
             if (entityName.ToLower() == "company")
@@ -62,12 +62,12 @@ namespace Solveno.Quarino.Bullhorn.Windows.Controls
                 List<JObject> lFields = new List<JObject>();
 
                 lFields.Add(BsEntity.GenerateEntityField("userID", mainId ?? "", "", true, ""));
-                dataCRM = BsEntity.SelectEntity("companyactivitywidget", lFields, ref NotLogged, ref NotCreate);
+                dataCRM = BsEntity.SelectEntity("companyactivitywidget", lFields, ref NotLogged, ref HasError);
             }
 
             // The completed handler reads this array by position: data, then not-logged, then
-            // not-create.
-            e.Result = new Object[] { dataCRM, NotLogged, NotCreate };
+            // has-error.
+            e.Result = new Object[] { dataCRM, NotLogged, HasError };
         }
 
         private void bgw_BaseWidget_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
@@ -79,14 +79,14 @@ namespace Solveno.Quarino.Bullhorn.Windows.Controls
                 {
                     Object[] Outputs = (Object[])e.Result;
                     bool blnNotLogged = (bool)Outputs[1];
-                    bool blnNotCreate = (bool)Outputs[2];
+                    bool blnHasError = (bool)Outputs[2];
 
 
                     // An ended session resets the user to logged out, and no counts are touched.
                     if (blnNotLogged) { CheckFormLoggedOut(); return; }
                     // When the record can't be fetched, all three links show 0 and are disabled so
                     // they can't be clicked.
-                    if (blnNotCreate)
+                    if (blnHasError)
                     {
                         openVal.Text = "0";
                         placedVal.Text = "0";

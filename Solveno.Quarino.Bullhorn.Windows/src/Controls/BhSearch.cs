@@ -76,15 +76,15 @@ namespace Solveno.Quarino.Bullhorn.Windows.Controls
             SearchText = (string)obj[0];
             amount = (int)obj[1];
             bool LogedOut = false;
-            bool DontReLogin = false;
-            JObject results = BsSearch.SearchTerm(SearchText, "client", ref Url, amount, ref LogedOut, ref DontReLogin);
+            bool HasError = false;
+            JObject results = BsSearch.SearchTerm(SearchText, "client", ref Url, amount, ref LogedOut, ref HasError);
 
             // The completion handler reads these by position, so the order must stay results,
             // logged out, do not re-login.
             object[] args = new object[3];
             args[0] = results;
             args[1] = LogedOut;
-            args[2] = DontReLogin;
+            args[2] = HasError;
             e.Result = args;
         }
 
@@ -108,15 +108,15 @@ namespace Solveno.Quarino.Bullhorn.Windows.Controls
             SearchText = (string)obj[0];
             amount = (int)obj[1];
             bool LogedOut = false;
-            bool DontReLogin = false;
-            JObject results = results = BsSearch.SearchTerm(SearchText, "people-manual", ref Url, amount, ref LogedOut, ref DontReLogin);
+            bool HasError = false;
+            JObject results = results = BsSearch.SearchTerm(SearchText, "people-manual", ref Url, amount, ref LogedOut, ref HasError);
 
             // The completion handler reads these by position, so the order must stay results,
             // logged out, do not re-login.
             object[] args = new object[3];
             args[0] = results;
             args[1] = LogedOut;
-            args[2] = DontReLogin;
+            args[2] = HasError;
             e.Result = args;
         }
 
@@ -133,7 +133,7 @@ namespace Solveno.Quarino.Bullhorn.Windows.Controls
                     SingleSearch = true;
                 }
                 // The array is laid out by the DoWork handler as [0] results, [1] logged out, [2]
-                // do not re-login. If DoWork threw, reading e.Result rethrows, and that ends in
+                // has error. If DoWork threw, reading e.Result rethrows, and that ends in
                 // the catch below.
                 object[] args = (object[])e.Result;
                 JObject results = (JObject)args[0];

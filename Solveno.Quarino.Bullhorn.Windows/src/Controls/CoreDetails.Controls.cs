@@ -134,15 +134,15 @@ namespace Solveno.Quarino.Bullhorn.Windows.Controls
 
             fields.Add(BsEntity.GenerateEntityField("userID", ((id != null) ? id : ""), "", true, ""));
 
-            bool isAuthenticated = false, error = false;
+            bool reAuth = false, error = false;
 
             JObject retObject = BsEntity.SelectEntity(entityName,
                                                       fields,
-                                                      ref isAuthenticated, ref error);
+                                                      ref reAuth, ref error);
 
             object[] retArry = new object[3];
             retArry[0] = retObject;
-            retArry[1] = isAuthenticated;
+            retArry[1] = reAuth;
             retArry[2] = error;
 
             e.Result = retArry;

@@ -57,7 +57,7 @@ namespace Solveno.Quarino.Bullhorn.Windows.Controls
             string entityName = objArry[1].ToString();
 
             bool error = false;
-            bool isAuthenticated = false;
+            bool reAuth = false;
 
             // Each supported entity maps to its own "<entity>tasks" query, so "lead" becomes
             // "leadtasks". Any other name sends no request, leaves the result null, and nothing is
@@ -68,7 +68,7 @@ namespace Solveno.Quarino.Bullhorn.Windows.Controls
                 fields.Add(BsEntity.GenerateEntityField("userID", id ?? "", "", true, ""));
 
                 retObject = BsEntity.SelectEntity("contacttasks",
-                                                  fields, ref isAuthenticated, ref error);
+                                                  fields, ref reAuth, ref error);
             }
             if (entityName.ToLower() == "candidate")
             {
@@ -76,7 +76,7 @@ namespace Solveno.Quarino.Bullhorn.Windows.Controls
                 fields.Add(BsEntity.GenerateEntityField("userID", id ?? "", "", true, ""));
 
                 retObject = BsEntity.SelectEntity("candidatetasks",
-                                                  fields, ref isAuthenticated, ref error);
+                                                  fields, ref reAuth, ref error);
             }
             if (entityName.ToLower() == "company")
             {
@@ -84,7 +84,7 @@ namespace Solveno.Quarino.Bullhorn.Windows.Controls
                 fields.Add(BsEntity.GenerateEntityField("userID", id ?? "", "", true, ""));
 
                 retObject = BsEntity.SelectEntity("companytasks",
-                                                  fields, ref isAuthenticated, ref error);
+                                                  fields, ref reAuth, ref error);
             }
             if (entityName.ToLower() == "lead")
             {
@@ -92,7 +92,7 @@ namespace Solveno.Quarino.Bullhorn.Windows.Controls
                 fields.Add(BsEntity.GenerateEntityField("userID", id ?? "", "", true, ""));
 
                 retObject = BsEntity.SelectEntity("leadtasks",
-                                                  fields, ref isAuthenticated, ref error);
+                                                  fields, ref reAuth, ref error);
             }
             if (entityName.ToLower() == "opportunity")
             {
@@ -100,12 +100,12 @@ namespace Solveno.Quarino.Bullhorn.Windows.Controls
                 fields.Add(BsEntity.GenerateEntityField("userID", id ?? "", "", true, ""));
 
                 retObject = BsEntity.SelectEntity("opportunitytasks",
-                                                  fields, ref isAuthenticated, ref error);
+                                                  fields, ref reAuth, ref error);
             }
 
             object[] retArray = new object[3];
             retArray[0] = retObject;
-            retArray[1] = isAuthenticated;
+            retArray[1] = reAuth;
             retArray[2] = error;
             e.Result = retArray;
         }

@@ -127,13 +127,13 @@ namespace Solveno.Quarino.Bullhorn.Windows.Controls
                             fields.Add(BsEntity.GenerateEntityField("memberId", EntityId ?? "", "", true, ""));
                         }
                         fields.Add(BsEntity.GenerateEntityField("listId", chk.Tag.ToString() ?? "", "", false, ""));
-                        bool isauthenticated = false;
+                        bool reAuth = false;
                         bool isfailed = false;
-                        JObject buJson = BsEntity.AddEntity("AddDistributionListMember", fields, ref isauthenticated, ref isfailed);
-                        // A true isauthenticated is treated as an expired session. The method
+                        JObject buJson = BsEntity.AddEntity("AddDistributionListMember", fields, ref reAuth, ref isfailed);
+                        // A true reAuth is treated as an expired session. The method
                         // leaves at once with both Save controls still disabled, and lists added
                         // earlier in this loop stay added.
-                        if (isauthenticated == true)
+                        if (reAuth == true)
                         {
                             CheckFormLoggedOut();
                             return;
@@ -201,12 +201,12 @@ namespace Solveno.Quarino.Bullhorn.Windows.Controls
             //BH Stuff
             List<JObject> fields = new List<JObject>();
             fields.Add(BsEntity.GenerateEntityField("userID", id ?? "", "", true, ""));
-            bool isauthenticated = false;
+            bool reAuth = false;
             bool isfailed = false;
-            JObject companyContacts = BsEntity.SelectEntity("companyContacts2", fields, ref isauthenticated, ref isfailed);
+            JObject companyContacts = BsEntity.SelectEntity("companyContacts2", fields, ref reAuth, ref isfailed);
             // Slot order is read by index in bgwContacts_RunWorkerCompleted: response,
             // expired-session flag, failure flag. Keep the two in step.
-            e.Result = new object[] { companyContacts, isauthenticated, isfailed };
+            e.Result = new object[] { companyContacts, reAuth, isfailed };
         }
 
         private void bgwContacts_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -291,12 +291,12 @@ namespace Solveno.Quarino.Bullhorn.Windows.Controls
             //BH Stuff
             List<JObject> fields = new List<JObject>();
             fields.Add(BsEntity.GenerateEntityField("searchString", searchString ?? "", "", true, ""));
-            bool isauthenticated = false;
+            bool reAuth = false;
             bool isfailed = false;
-            JObject campaigns = BsEntity.SelectEntity("DistributionList", fields, ref isauthenticated, ref isfailed);
+            JObject campaigns = BsEntity.SelectEntity("DistributionList", fields, ref reAuth, ref isfailed);
             // Same slot order as the contacts worker. bgwSearch_RunWorkerCompleted reads these by
             // index.
-            e.Result = new object[] { campaigns, isauthenticated, isfailed };
+            e.Result = new object[] { campaigns, reAuth, isfailed };
         }
 
         private void bgwSearch_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)

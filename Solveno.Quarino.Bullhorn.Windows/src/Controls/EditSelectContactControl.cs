@@ -143,9 +143,9 @@ namespace Solveno.Quarino.Bullhorn.Windows.Controls
                 List<JObject> jsonsadd = new List<JObject>();
                 // A null ResultId is sent as an empty filter value rather than null.
                 jsonsadd.Add(BsEntity.GenerateEntityField("userID", contactResultId ?? "", "", true, ""));
-                bool jsonNoNames = false;
+                bool jsonReAuth = false;
                 bool jsonErrorCustomFields = false;
-                var jsonArray = BsEntity.SelectEntity(entity, jsonsadd, ref jsonNoNames, ref jsonErrorCustomFields);
+                var jsonArray = BsEntity.SelectEntity(entity, jsonsadd, ref jsonReAuth, ref jsonErrorCustomFields);
                 Dictionary<string,string > addresses = new Dictionary<string, string>();
                 // When custom fields report an error, the address filling is skipped, but the
                 // selection below is still stored.

@@ -48,11 +48,11 @@ namespace Solveno.Quarino.Bullhorn.Windows.Controls
                         BsLogin.ValidateUser(txt_username.Text.Trim(), txt_password.Text.Trim(), ref message,
                             ref licExpired))
                     {
-                        bool foundTable = false;
-                        // The sign-in goes ahead only when foundTable comes back false. When it is
-                        // true, only "Please try again" is shown.
-                        BsLogin.GetLayoutManager(ref foundTable);
-                        if (!foundTable)
+                        bool reAuth = false;
+                        // The sign-in goes ahead only when no new log-in is asked for. When one is,
+                        // only "Please try again" is shown.
+                        BsLogin.GetLayoutManager(ref reAuth);
+                        if (!reAuth)
                         {
                               // Settings are saved before the session is checked. A failed check
                               // then logs out and saves again in LicenceRequired.

@@ -40,8 +40,8 @@ namespace Solveno.Quarino.Bullhorn.Windows.Controls
         }
         private void bt_refreshsettings_Click(object sender, EventArgs e)
         {
-            var isLayoutMgrUpdated = false;
-            BsLogin.GetLayoutManager(ref isLayoutMgrUpdated);
+            var reAuth = false;
+            BsLogin.GetLayoutManager(ref reAuth);
         }
         private void SettingsControl_Load(object sender, EventArgs e)
         {
@@ -120,17 +120,17 @@ namespace Solveno.Quarino.Bullhorn.Windows.Controls
 
         private void bgw_RefreshSettings_DoWork(object sender, DoWorkEventArgs e)
         {
-            var isLayoutMgrUpdated = false;
-            BsLogin.GetLayoutManager(ref isLayoutMgrUpdated);
+            var reAuth = false;
+            BsLogin.GetLayoutManager(ref reAuth);
             // DoWork runs off the UI thread, so it touches no controls. The flag reaches
             // RunWorkerCompleted through e.Result.
-            e.Result = isLayoutMgrUpdated;
+            e.Result = reAuth;
         }
 
         private void bgw_RefreshSettings_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // A true result means the layout manager was updated, and that path switches the
-            // add-in to the logged-out state instead. Only the false path and a failed fetch hide
+            // A true result means a new log-in is needed, and that path switches the add-in to
+            // the logged-out state instead. Only the false path and a failed fetch hide
             // the loader and show a message.
             if (e.Error != null)
             {

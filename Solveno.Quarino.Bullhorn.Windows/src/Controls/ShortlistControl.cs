@@ -95,7 +95,7 @@ namespace Solveno.Quarino.Bullhorn.Windows.Controls
         {
             var fieldList = new List<JObject>();
 
-            var errored = false;
+            var isSaved = false;
             var count = 0;
             foreach (Control stackItem in this.stackPanel1.Controls)
             {
@@ -135,29 +135,29 @@ namespace Solveno.Quarino.Bullhorn.Windows.Controls
                         fieldList.Add(BsEntity.GenerateEntityField("jobOrderId", check.Tag.ToString() ?? "", "", false, ""));
                         fieldList.Add(BsEntity.GenerateEntityField("jobStatus", this.cboContact.SelectedItem.ToString() ?? "", "", false, ""));
 
-                        var errorFound = false;
-                        var kickOut = false;
+                        var reAuth = false;
+                        var hasError = false;
 
                         // The call name is built from EntityType as given, e.g. "Candidate" gives
                         // "AddCandidateToShortlist". Only the switch above lowercases it.
-                        var resultObject = BsEntity.AddEntity("Add" + this.EntityType + "ToShortlist", fieldList, ref errorFound, ref kickOut);
+                        var resultObject = BsEntity.AddEntity("Add" + this.EntityType + "ToShortlist", fieldList, ref reAuth, ref hasError);
 
-                        // Once any call fails, errored stays false, so a single failure shows
+                        // Once any call fails, isSaved stays false, so a single failure shows
                         // the save error instead of going back.
-                        if (errorFound)
+                        if (reAuth)
                         {
-                            // errorFound is handled as an expired login, which resets the shared
+                            // reAuth is handled as an expired login, which resets the shared
                             // session state.
                             this.CheckFormLoggedOut();
-                            errored = false;
+                            isSaved = false;
                         }
-                        else if (resultObject != null && !kickOut)
+                        else if (resultObject != null && !hasError)
                         {
-                            errored = count == 1 || errored;
+                            isSaved = count == 1 || isSaved;
                         }
                         else
                         {
-                            errored = false;
+                            isSaved = false;
                         }
                     }
                 }
@@ -165,7 +165,7 @@ namespace Solveno.Quarino.Bullhorn.Windows.Controls
 
             if (count > 0)
             {
-                if (errored)
+                if (isSaved)
                 {
                     TriggerBackFromControl(this.innerButton1);
                 }
@@ -205,14 +205,14 @@ namespace Solveno.Quarino.Bullhorn.Windows.Controls
             // A null search string is sent as an empty one.
             fieldList.Add(BsEntity.GenerateEntityField("searchString", searchString ?? "", "", true, ""));
 
-            var errorFound = false;
-            var kickOut = false;
+            var reAuth = false;
+            var hasError = false;
 
-            var resultObject = BsEntity.SelectEntity("Shortlist", fieldList, ref errorFound, ref kickOut);
+            var resultObject = BsEntity.SelectEntity("Shortlist", fieldList, ref reAuth, ref hasError);
 
             // The completed handler reads this array by position: 0 is the response, 1 is
-            // errorFound and 2 is kickOut, so the order must stay as it is.
-            e.Result = new object[] { resultObject, errorFound, kickOut };
+            // reAuth and 2 is hasError, so the order must stay as it is.
+            e.Result = new object[] { resultObject, reAuth, hasError };
         }
 
         private void bgwSearch_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -287,12 +287,12 @@ namespace Solveno.Quarino.Bullhorn.Windows.Controls
             var fieldList = new List<JObject>();
             fieldList.Add(BsEntity.GenerateEntityField("userID", (string)e.Argument ?? "", "", true, ""));
 
-            var errorFound = false;
-            var kickOut = false;
+            var reAuth = false;
+            var hasError = false;
 
-            var resultObject = BsEntity.SelectEntity("companyContacts2", fieldList, ref errorFound, ref kickOut);
+            var resultObject = BsEntity.SelectEntity("companyContacts2", fieldList, ref reAuth, ref hasError);
 
-            e.Result = new object[] { resultObject, errorFound, kickOut };
+            e.Result = new object[] { resultObject, reAuth, hasError };
         }
 
         private void bgwContacts_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
