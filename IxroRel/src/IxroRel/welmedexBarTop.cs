@@ -13,7 +13,7 @@ namespace IxroRel
         public event EventHandler GetNoteText;
 
         UserControl mainControl;
-        ITopBar tester;
+        ITopBar topBar;
 
         public welmedexBarTop()
         {
@@ -22,18 +22,18 @@ namespace IxroRel
 
         /// <summary>
         /// Load creates the inner bar, so every forwarding member below needs Load to have run
-        /// first. Before it, mainControl and tester are null and calls throw
+        /// first. Before it, mainControl and topBar are null and calls throw
         /// NullReferenceException.
         /// </summary>
         private void welmedexBarTop_Load(object sender, EventArgs e)
         {
-            tester = Factory.GetTopBar(Settings.DefaultDatabase);
-            tester.UserLoggedIn += tester_UserLoggedIn;
-            tester.GetBase64OfFile += tester_GetBase64OfFile;
-            tester.GetNoteText += tester_GetNoteText;
-            tester.OutlookApplication = this.OutlookApplication;
+            topBar = Factory.GetTopBar(Settings.DefaultDatabase);
+            topBar.UserLoggedIn += topBar_UserLoggedIn;
+            topBar.GetBase64OfFile += topBar_GetBase64OfFile;
+            topBar.GetNoteText += topBar_GetNoteText;
+            topBar.OutlookApplication = this.OutlookApplication;
 
-            mainControl = tester.GetControl();
+            mainControl = topBar.GetControl();
             mainControl.Dock = DockStyle.Fill;
             Controls.Add(mainControl);
         }
@@ -42,17 +42,17 @@ namespace IxroRel
         /// Re-raises with the original sender and args, so subscribers see the inner bar as the
         /// source. With no subscribers the event is dropped.
         /// </summary>
-        void tester_GetNoteText(object sender, EventArgs e)
+        void topBar_GetNoteText(object sender, EventArgs e)
         {
             GetNoteText?.Invoke(sender, e);
         }
 
-        void tester_GetBase64OfFile(object sender, EventArgs e)
+        void topBar_GetBase64OfFile(object sender, EventArgs e)
         {
             GetBase64OfFile?.Invoke(sender, e);
         }
 
-        void tester_UserLoggedIn(object sender, EventArgs e)
+        void topBar_UserLoggedIn(object sender, EventArgs e)
         {
             UserLoggedIn?.Invoke(sender, e);
         }
@@ -121,18 +121,18 @@ namespace IxroRel
 
         public Microsoft.Office.Interop.Word.Application WordApplication
         {
-            get { return tester.WordApplication; }
+            get { return topBar.WordApplication; }
         }
 
         /// <summary>
-        /// Both accessors go straight to tester, so neither works before Load.
+        /// Both accessors go straight to topBar, so neither works before Load.
         /// </summary>
         public Microsoft.Office.Interop.Outlook.Application OutlookApplication
         {
-            get { return tester.OutlookApplication; }
+            get { return topBar.OutlookApplication; }
             set
             {
-                tester.OutlookApplication = value;
+                topBar.OutlookApplication = value;
             }
         }
     }

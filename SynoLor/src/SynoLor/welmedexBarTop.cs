@@ -16,7 +16,7 @@ namespace SynoLor
 
         private System.ComponentModel.IContainer components;
         private UserControl mainControl;
-        private ITopBar tester;
+        private ITopBar topBar;
 
         public welmedexBarTop()
         {
@@ -53,17 +53,17 @@ namespace SynoLor
         /// </summary>
         private void welmedexBarTop_Load(object sender, EventArgs e)
         {
-            tester = Factory.GetTopBar(Settings.DefaultDatabase);
-            tester.UserLoggedIn += new EventHandler(tester_UserLoggedIn);
-            tester.GetBase64OfFile += new EventHandler(tester_GetBase64OfFile);
-            tester.GetNoteText += new EventHandler(tester_GetNoteText);
+            topBar = Factory.GetTopBar(Settings.DefaultDatabase);
+            topBar.UserLoggedIn += new EventHandler(topBar_UserLoggedIn);
+            topBar.GetBase64OfFile += new EventHandler(topBar_GetBase64OfFile);
+            topBar.GetNoteText += new EventHandler(topBar_GetNoteText);
 
-            mainControl = tester.GetControl();
+            mainControl = topBar.GetControl();
             mainControl.Dock = DockStyle.Fill;
             Controls.Add(mainControl);
         }
 
-        void tester_GetNoteText(object sender, EventArgs e)
+        void topBar_GetNoteText(object sender, EventArgs e)
         {
             if (GetNoteText != null)
             {
@@ -71,7 +71,7 @@ namespace SynoLor
             }
         }
 
-        void tester_GetBase64OfFile(object sender, System.EventArgs e)
+        void topBar_GetBase64OfFile(object sender, System.EventArgs e)
         {
             if (GetBase64OfFile != null)
             {
@@ -79,7 +79,7 @@ namespace SynoLor
             }
         }
 
-        void tester_UserLoggedIn(object sender, System.EventArgs e)
+        void topBar_UserLoggedIn(object sender, System.EventArgs e)
         {
             if (UserLoggedIn != null)
             {
@@ -151,11 +151,11 @@ namespace SynoLor
         }
 
         /// <summary>
-        /// Reads through tester, not mainControl, unlike the other members.
+        /// Reads through topBar, not mainControl, unlike the other members.
         /// </summary>
         public Microsoft.Office.Interop.Word.Application WordApplication
         {
-            get { return tester.WordApplication; }
+            get { return topBar.WordApplication; }
         }        
 
         #endregion
