@@ -419,7 +419,7 @@ namespace Solveno.Quarino.Bullhorn.Windows
                 UserLoggedIn("LoggedIn", new EventArgs());
             }
                      
-            if (CoreSettings.DatabaseTypeId == 3)
+            if (CoreSettings.DatabaseTypeId == (int)Solveno.Quarino.Bullhorn.Windows.Controls.DatabaseType.Culuruware)
             {
                 bt_imgLink.Visible = false; 
             }

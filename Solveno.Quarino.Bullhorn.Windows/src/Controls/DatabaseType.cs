@@ -9,10 +9,7 @@ namespace Solveno.Quarino.Bullhorn.Windows.Controls
         /// <summary>Bullhorn, the default (CoreSettings.DatabaseTypeId starts at 1).</summary>
         Bullhorn = 1,
 
-        /// <summary>
-        /// Profile database. The header then offers "Search Profile..."; TopBarForm and NoteControl
-        /// test the same value as the literal 3.
-        /// </summary>
+        /// <summary>Profile database. The header then offers "Search Profile...".</summary>
         Culuruware = 3
     }
 }

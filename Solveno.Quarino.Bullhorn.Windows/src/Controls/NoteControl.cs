@@ -244,7 +244,7 @@ namespace Solveno.Quarino.Bullhorn.Windows.Controls
             }
             // This comparison is case-sensitive, unlike the ToLower checks in Validate and
             // SaveInformation.
-            if (this.EntityType == "Company" && CoreSettings.DatabaseTypeId != 3)
+            if (this.EntityType == "Company" && CoreSettings.DatabaseTypeId != (int)DatabaseType.Culuruware)
             {
                 lblContact.Visible = true;
                 cboContact.Visible = true;
