@@ -109,12 +109,7 @@ namespace Solveno.Quarino.Bullhorn.Windows.Controls
                        // braces and all quotes, escaped or plain, are dropped. For example
                        // ["OpenJobs":"3"] becomes {OpenJobs:3}. Any value that itself holds a
                        // bracket or quote is altered too.
-                       string AjaxInfo = dataCRM["d"]["Values"].ToString();
-                      string AjaxInfoOne = AjaxInfo.Replace("[", "{");
-                      string AjaxInfoTwo = AjaxInfoOne.Replace("]", "}");
-                      string AjaxInfoFinal = AjaxInfoTwo.Replace("\\\"", "");
-                      string AjaxInfoFinalOne=   AjaxInfoFinal.Replace("\"", "");
-                      JObject jsonbject = JObject.Parse(AjaxInfoFinalOne);
+                       JObject jsonbject = JObject.Parse(dataCRM["d"]["Values"].ToString().Replace("[", "{").Replace("]", "}").Replace("\\\"", "").Replace("\"", ""));
                         String strOpenJobs = jsonbject["OpenJobs"].ToString();
                         
 

@@ -109,7 +109,7 @@ namespace Solveno.Quarino.Bullhorn.Windows.Controls
             amount = (int)obj[1];
             bool LogedOut = false;
             bool HasError = false;
-            JObject results = results = BsSearch.SearchTerm(SearchText, "people-manual", ref Url, amount, ref LogedOut, ref HasError);
+            JObject results = BsSearch.SearchTerm(SearchText, "people-manual", ref Url, amount, ref LogedOut, ref HasError);
 
             // The completion handler reads these by position, so the order must stay results,
             // logged out, do not re-login.

@@ -252,7 +252,6 @@ namespace Solveno.Quarino.Bullhorn.Windows.Controls
                         {
                             JObject json = JObject.Parse(str);
                             ComboboxItem item = new ComboboxItem();
-                            item = new ComboboxItem();
                             item.Text = json["Name"].ToString();
                             item.Value = json["Id"].ToString();
                             cboContact.Items.Add(item);

@@ -60,7 +60,6 @@ namespace Solveno.Quarino.Bullhorn.Windows.Controls
                     foreach (JObject tmpJTemp in tmpJson)
                     {
                         ComboboxItem comboItem = new ComboboxItem();
-                        comboItem = new ComboboxItem();
                         comboItem.Text = tmpJTemp["Name"].ToString();
                         comboItem.Value = tmpJTemp["Value"].ToString();
                         cbNoteTypes.Items.Add(comboItem);
@@ -476,7 +475,6 @@ namespace Solveno.Quarino.Bullhorn.Windows.Controls
                         {
                             JObject json = JObject.Parse(val);
                             ComboboxItem comboItem = new ComboboxItem();
-                            comboItem = new ComboboxItem();
                             comboItem.Text = json["Name"].ToString();
                             comboItem.Value = json["Id"].ToString();
                             cboContact.Items.Add(comboItem);

@@ -329,7 +329,6 @@ namespace Solveno.Quarino.Bullhorn.Windows.Controls
                         var res = JObject.Parse(r);
 
                         var comboboxitem = new ComboboxItem();
-                        comboboxitem = new ComboboxItem();
                         comboboxitem.Text = res["Name"].ToString();
                         comboboxitem.Value = res["Id"].ToString();
                         this.cboContact.Items.Add(comboboxitem);
@@ -361,7 +360,6 @@ namespace Solveno.Quarino.Bullhorn.Windows.Controls
                     foreach (var s in Statuses)
                     {
                         var status = new ComboboxItem();
-                        status = new ComboboxItem();
                         status.Text = s["Name"].ToString();
                         status.Value = s["Value"].ToString();
                         this.cboContact.Items.Add(status);

@@ -343,7 +343,6 @@ namespace Solveno.Quarino.Bullhorn.Windows.Controls
                     {
                         JObject myObject = JObject.Parse(record);
                         var item = new ComboboxItem();
-                        item = new ComboboxItem();
                         item.Text = myObject["Name"].ToString();
                         item.Value = myObject["Id"].ToString();
                         cboContact.Items.Add(item);

@@ -425,8 +425,7 @@ namespace SynoLor
             }
             catch (Exception ex)
             {
-                Exception ex2 = new Exception("Unable to locate Temp directory. Please contact support@helpdesk.example");
-                throw ex2;
+                throw new Exception("Unable to locate Temp directory. Please contact support@helpdesk.example");
             }
             return tempFolder;
         }
